@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using System.DirectoryServices;
-using RENLAVIK.AutoDeploymentTool.Win32;
 using System.IO;
 using System.ServiceProcess;
 using RENLAVIK.AutoDeploymentTool.Models;

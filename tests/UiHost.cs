@@ -1,0 +1,166 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace RENLAVIK.AutoDeploymentTool.Tests
+{
+    /// <summary>
+    /// Runs a window on its own UI thread, runs test steps on that thread, and answers the modal
+    /// message boxes the handlers show; a folder dialog is confirmed with the path set on it before.
+    /// </summary>
+    public sealed class UiHost : IDisposable
+    {
+        private readonly Thread thread;
+        private readonly System.Threading.Timer watcher;
+        private Form form;
+
+        /// <summary>Every message box text shown so far.</summary>
+        public readonly List<string> Messages = new List<string>();
+
+        /// <summary>The answer given to a message box offering Yes (else OK is pressed).</summary>
+        public DialogResult YesNoAnswer = DialogResult.Yes;
+
+        public UiHost(Func<Form> createForm = null)
+        {
+            ManualResetEvent ready = new ManualResetEvent(false);
+            thread = new Thread(() =>
+            {
+                form = createForm == null ? new Form { Width = 1400, Height = 900 } : createForm();
+                form.Shown += (s, e) => ready.Set();
+                Application.Run(form);
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            Assert.True(ready.WaitOne(TimeSpan.FromSeconds(60)), "window did not open");
+            watcher = new System.Threading.Timer(_ => AnswerDialogs(), null, 200, 200);
+        }
+
+        public Form Form { get { return form; } }
+
+        public T Run<T>(Func<T> step)
+        {
+            return (T)form.Invoke(step);
+        }
+
+        public void Run(Action step)
+        {
+            form.Invoke(step);
+        }
+
+        /// <summary>Adds a control to the window, docked, and lets its Load run.</summary>
+        public T Show<T>(Func<T> create) where T : Control
+        {
+            return Run(() =>
+            {
+                T control = create();
+                control.Dock = DockStyle.Fill;
+                form.Controls.Add(control);
+                return control;
+            });
+        }
+
+        /// <summary>Waits until the condition, checked on the UI thread, holds.</summary>
+        public void WaitFor(Func<bool> condition, int seconds = 60)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!Run(condition))
+            {
+                Assert.True(DateTime.Now < end, "timed out waiting");
+                Thread.Sleep(100);
+            }
+        }
+
+        /// <summary>Waits until the given number of message boxes has been answered.</summary>
+        public string WaitForMessage(int count)
+        {
+            DateTime end = DateTime.Now.AddSeconds(60);
+            while (true)
+            {
+                lock (Messages)
+                {
+                    if (Messages.Count >= count)
+                        return Messages[count - 1];
+                }
+                Assert.True(DateTime.Now < end, "no message box");
+                Thread.Sleep(100);
+            }
+        }
+
+        private void AnswerDialogs()
+        {
+            try
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    string type = open.GetType().Name;
+                    if (type == "MessageBoxForm" && open.Visible)
+                    {
+                        open.BeginInvoke(new MethodInvoker(() => AnswerMessageBox(open)));
+                    }
+                    else if (type == "DialogForm" && open.Visible)
+                    {
+                        open.BeginInvoke(new MethodInvoker(() => AnswerFolderDialog(open)));
+                    }
+                }
+            }
+            catch (InvalidOperationException)
+            {
+                // the list of open forms changed while it was read; the next tick looks again
+            }
+        }
+
+        private void AnswerMessageBox(Form box)
+        {
+            if (!box.Visible || box.DialogResult != DialogResult.None)
+                return;
+            string text = (string)Field(box, "msgbox_text");
+            MessageBoxButtons buttons = (MessageBoxButtons)Field(box, "msgbox_buttons");
+            lock (Messages)
+            {
+                Messages.Add(text);
+            }
+            bool yesNo = buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel;
+            box.DialogResult = yesNo ? YesNoAnswer : (buttons == MessageBoxButtons.OK || YesNoAnswer == DialogResult.Yes ? DialogResult.OK : DialogResult.Cancel);
+        }
+
+        private void AnswerFolderDialog(Form dialogForm)
+        {
+            if (!dialogForm.Visible || dialogForm.DialogResult != DialogResult.None)
+                return;
+            dialogForm.DialogResult = DialogResult.OK;
+        }
+
+        public static object Field(object target, string name)
+        {
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null)
+                    return field.GetValue(target);
+            }
+            throw new MissingFieldException(target.GetType().Name, name);
+        }
+
+        public void Dispose()
+        {
+            watcher.Dispose();
+            try
+            {
+                form.Invoke(new MethodInvoker(() => Application.ExitThread()));
+            }
+            catch (Exception)
+            {
+                // the window is already gone
+            }
+            thread.Join(TimeSpan.FromSeconds(10));
+        }
+    }
+}
