@@ -1826,7 +1826,7 @@ namespace RENLAVIK.AutoDeploymentTool
                             Parallel.ForEach(dirs, (dir) =>
                             {
                                 //遍历所有Web，直接目录
-                                var webDirname = dir.Substring(dir.LastIndexOf("\\") + 1);
+                                var webDirname = Path.GetFileName(dir);
                                 CommonHelpers.CopyFilesToTargetPath(dir, iisPath + "\\" + webDirname);
                             });
                         }).ContinueWith((t) =>
@@ -1837,9 +1837,9 @@ namespace RENLAVIK.AutoDeploymentTool
 
                                 MessageBox.Show("复制成功,加载部署站点目录的配置");
                                 this.gpProgress.Hide();                                                                      //关闭遮罩
+                                txtIISDircetory.Text = iisPath;
                                 LoadConfig(iisPath);
 
-                                txtIISDircetory.Text = iisPath;
                                 tsmiSaveAll.Enabled = true;
                                 tsmiDeploy.Enabled = true;
                                 btnBack.Enabled = true;
@@ -1956,7 +1956,7 @@ namespace RENLAVIK.AutoDeploymentTool
                         Parallel.ForEach(dirs, (dir) =>
                         {
                             //遍历所有Web，直接目录
-                            var webDirname = dir.Substring(dir.LastIndexOf("\\") + 1);
+                            var webDirname = Path.GetFileName(dir);
                             CommonHelpers.CopyFilesToTargetPath(dir, iisPath + "\\" + webDirname);
                         });
                     }).ContinueWith((t) =>
@@ -1997,6 +1997,7 @@ namespace RENLAVIK.AutoDeploymentTool
             contextMenuStrip1.SourceControl.Select();
             RichTextBox richTextBox = (RichTextBox)contextMenuStrip1.SourceControl;
             richTextBox.Clear();
+            LogInfoContactControls.Clear();
 
         }
 
@@ -2222,8 +2223,8 @@ namespace RENLAVIK.AutoDeploymentTool
 
         private void tsmiCacheManage_Click(object sender, EventArgs e)
         {
-            var deploymentPath = currentPath;
             var iisPath = txtIISDircetory.Text;
+            var deploymentPath = iisPath;
             var webCacheServerIp = txtWebCacheServerIp.Text;
             var webCacheServerPort = txtWebCacheServerPort.Text;
             var webCacheServerDefaultDb = txtWebCacheServerDefaultDb.Text;

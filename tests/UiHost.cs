@@ -55,6 +55,20 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
             form.Invoke(step);
         }
 
+        /// <summary>Queues a step that opens a modal window, without waiting for it.</summary>
+        public void Post(Action step)
+        {
+            form.BeginInvoke(step);
+        }
+
+        /// <summary>Waits for a window of type T to be shown.</summary>
+        public T WaitForForm<T>() where T : Form
+        {
+            T found = null;
+            WaitFor(() => (found = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible)) != null);
+            return found;
+        }
+
         /// <summary>Adds a control to the window, docked, and lets its Load run.</summary>
         public T Show<T>(Func<T> create) where T : Control
         {

@@ -1,0 +1,251 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using MySqlConnector;
+using StackExchange.Redis;
+using Xunit;
+
+namespace RENLAVIK.AutoDeploymentTool.Tests
+{
+    public class DeploymentTests
+    {
+        private static T F<T>(object target, string name)
+        {
+            return (T)UiHost.Field(target, name);
+        }
+
+        private static ctlDeployment Open(UiHost ui, string copy, string type = "Deploy")
+        {
+            Package.StartToolIn(copy);
+            return ui.Show(() => new ctlDeployment(type));
+        }
+
+        private static string Text(UiHost ui, ctlDeployment ctl, string name)
+        {
+            return ui.Run(() => F<Control>(ctl, name).Text);
+        }
+
+        private static string[] Log(UiHost ui, ctlDeployment ctl)
+        {
+            return ui.Run(() => F<RichTextBox>(ctl, "txtInfo").Lines.Where(l => l.Length > 0).ToArray());
+        }
+
+        private static void Edit(string file, Func<string, string> edit)
+        {
+            File.WriteAllText(file, edit(File.ReadAllText(file)));
+        }
+
+        [Fact]
+        public void LoadShowsTheFolderAndTheDatabaseAndWarnsWhenFilesDisagree()
+        {
+            string copy = Package.NewCopy();
+            string webConfig = Path.Combine(copy, "Web", "Web.config");
+            Edit(webConfig, s => s.Replace("18083/RENLAVIK.Security/AuthorityService", "18090/RENLAVIK.Security/AuthorityService"));
+            using (UiHost ui = new UiHost())
+            {
+                ctlDeployment ctl = Open(ui, copy, "Config");
+                Assert.Equal("18090", Text(ui, ctl, "txtWebSSOServicePort"));
+                Assert.Equal("18083", Text(ui, ctl, "txtWindowsSSOServicePort"));
+                Assert.Equal("16379", Text(ui, ctl, "txtWebCacheServerPort"));
+                Assert.Equal("platform", Text(ui, ctl, "txtWorkflowSimUserName"));
+                Assert.Equal("RENLAVIKServiceHost", Text(ui, ctl, "txtWindowsServiceName"));
+                Assert.Equal("1001", Text(ui, ctl, "txtCodePKBasicCode"));
+                Assert.Equal("http://127.0.0.1:18084/Resource/", Text(ui, ctl, "txtCodeResourceUrl"));
+                ui.WaitFor(() => Log(ui, ctl).Length == 1);
+                Assert.Contains("单点登录端口", Log(ui, ctl)[0]);
+
+                // 刷新 after the file is put right reloads it without the warning
+                Edit(webConfig, s => s.Replace(":18090/", ":18083/"));
+                ui.Run(() => F<Button>(ctl, "button3").PerformClick());
+                Assert.Equal("18083", Text(ui, ctl, "txtWebSSOServicePort"));
+                Assert.Empty(Log(ui, ctl));
+            }
+        }
+
+        [Fact]
+        public void SaveWritesEveryCheckedGroupAndTheReloadShowsIt()
+        {
+            string copy = Package.NewCopy();
+            string connectionString = Package.ConnectionString + ";Connection Timeout=5";
+            using (UiHost ui = new UiHost())
+            {
+                ctlDeployment ctl = Open(ui, copy);
+                ui.Run(() =>
+                {
+                    F<TextBox>(ctl, "txtRootWebPort").Text = "18091";
+                    F<TextBox>(ctl, "txtLoginPage").Text = "/Other.aspx";
+                    F<RadioButton>(ctl, "rd_cookies_yes").Checked = true;
+                    F<TextBox>(ctl, "txtDomain").Text = "platform.example";
+                    F<RadioButton>(ctl, "rd_rs_yes").Checked = true;
+                    F<TextBox>(ctl, "txtResourceSimUsername").Text = "res";
+                    F<TextBox>(ctl, "txtWebDbConnStr").Text = connectionString;
+                    F<TextBox>(ctl, "txtWindowsServiceName").Text = "NewHost";
+                    F<TextBox>(ctl, "txtWindowsSSOServicePort").Text = "18093";
+                    F<TextBox>(ctl, "txtWindowsAttachmentServicePort").Text = "18094";
+                    F<TextBox>(ctl, "txtCodeDefaultPwd").Text = "654321";
+                });
+                try
+                {
+                    ui.Post(() => F<ToolStripMenuItem>(ctl, "tsmiSaveAll").PerformClick());
+                    Assert.StartsWith("1. Web站点配置", ui.WaitForMessage(1));
+                    Assert.Equal("有存在的文件已保存成功！", ui.WaitForMessage(2));
+
+                    ui.WaitFor(() => F<TextBox>(ctl, "txtDomain").Text == "platform.example");
+                    Assert.Equal("18091", Text(ui, ctl, "txtRootWebPort"));
+                    Assert.Equal("/Other.aspx", Text(ui, ctl, "txtLoginPage"));
+                    Assert.Equal("res", Text(ui, ctl, "txtResourceSimUsername"));
+                    Assert.Equal("NewHost", Text(ui, ctl, "txtWindowsServiceName"));
+                    Assert.Equal("18093", Text(ui, ctl, "txtWindowsSSOServicePort"));
+                    Assert.Equal("18094", Text(ui, ctl, "txtWindowsAttachmentServicePort"));
+                    Assert.Equal("654321", Text(ui, ctl, "txtCodeDefaultPwd"));
+                    foreach (string dataSources in Directory.GetFiles(copy, "DataSources.config", SearchOption.AllDirectories))
+                        Assert.Equal(connectionString, (string)XDocument.Load(dataSources).Descendants("ConnectionString").First());
+                    Assert.Contains("127.0.0.1:16379,defaultDatabase=1", File.ReadAllText(Path.Combine(copy, "Web", "platform.appsetting.config")));
+                    // the two files disagree now, and the reload says so
+                    Assert.Contains(Log(ui, ctl), l => l.Contains("单点登录端口"));
+                }
+                finally
+                {
+                    using (MySqlConnection conn = new MySqlConnection(Package.ConnectionString))
+                    using (MySqlCommand comm = new MySqlCommand("update codes set CODEVALUE=@v where TYPENAME='系统参数' and CODENAME='初始密码'", conn))
+                    {
+                        conn.Open();
+                        comm.Parameters.AddWithValue("@v", "123456");
+                        comm.ExecuteNonQuery();
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void SelectInDeployModeCopiesThePackageAndShowsTheChosenFolder()
+        {
+            string package = Package.NewCopy();
+            string previous = Package.NewCopy();
+            Edit(Path.Combine(previous, "Web", "Web.config"), s => s.Replace("/Login.aspx", "/Previous.aspx"));
+            string target = Path.Combine(Path.GetTempPath(), "renlavik-tests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(target);
+            // the second spelling the code names, as in the package (Mono does not fold case)
+            Package.Shell("ln", "-s", "Workflow", Path.Combine(target, "workflow"));
+            using (UiHost ui = new UiHost())
+            {
+                ctlDeployment ctl = Open(ui, package);
+                ui.Run(() =>
+                {
+                    F<TextBox>(ctl, "txtIISDircetory").Text = previous;
+                    F<FolderBrowserDialog>(ctl, "folderBrowserDialog1").SelectedPath = target;
+                });
+                ui.Post(() => F<Button>(ctl, "btnSelectIISDictory").PerformClick());
+                Assert.Equal("是否把当前目录的部署文件复制至此选择的目录", ui.WaitForMessage(1));
+                Assert.Equal("复制成功,加载部署站点目录的配置", ui.WaitForMessage(2));
+                ui.WaitFor(() => F<TextBox>(ctl, "txtIISDircetory").Text == target);
+                Assert.Equal("/Login.aspx", Text(ui, ctl, "txtLoginPage"));
+                Assert.True(File.Exists(Path.Combine(target, "Web", "Web.config")));
+                Assert.True(File.Exists(Path.Combine(target, "ServiceHost", "V75", "Services", "Security", "RENLAVIK.Security.dll.config")));
+                Assert.Equal(Directory.GetDirectories(package).Select(Path.GetFileName).OrderBy(n => n),
+                             Directory.GetDirectories(target).Select(Path.GetFileName).OrderBy(n => n));
+                Assert.Empty(Log(ui, ctl));
+                Assert.Equal(2, ui.Messages.Count);
+            }
+        }
+
+        /// <summary>The context-menu message a right-click sends, which opens the control's menu.</summary>
+        private static void RightClick(Control control)
+        {
+            Message message = Message.Create(control.Handle, 0x007B, control.Handle, new IntPtr(-1));
+            typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { message });
+        }
+
+        [Fact]
+        public void LogLineDoubleClickHighlightsItsFieldsAndTheMenuClearsCopiesAndSelects()
+        {
+            using (UiHost ui = new UiHost())
+            {
+                ctlDeployment ctl = Open(ui, Package.NewCopy());
+                RichTextBox info = F<RichTextBox>(ctl, "txtInfo");
+                ui.Run(() =>
+                {
+                    F<Button>(ctl, "btnTestRedis").PerformClick();
+                    F<TextBox>(ctl, "txtRootWebPort").Text = "18099";
+                    F<Button>(ctl, "btnTestWeb").PerformClick();
+                });
+                ui.WaitFor(() => Log(ui, ctl).Length == 2);
+
+                ui.Post(() =>
+                {
+                    info.SelectionStart = info.GetFirstCharIndexFromLine(1);
+                    typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(info, new object[] { EventArgs.Empty });
+                });
+                Assert.StartsWith("错误：[Web站点]测试失败", ui.WaitForMessage(1));
+                Color red = Color.FromArgb(231, 76, 60);
+                Assert.Equal(red, ui.Run(() => F<TextBox>(ctl, "txtRootWebPort").BackColor));
+                Assert.NotEqual(red, ui.Run(() => F<TextBox>(ctl, "txtWebCacheServerPort").BackColor));
+
+                ui.Run(() =>
+                {
+                    RightClick(info);
+                    F<ToolStripMenuItem>(ctl, "全选ToolStripMenuItem").PerformClick();
+                    F<ToolStripMenuItem>(ctl, "复制ToolStripMenuItem").PerformClick();
+                });
+                string copied = ui.Run(() => Clipboard.GetText());
+                Assert.StartsWith("信息：[Redis]测试通过", copied);
+                Assert.Contains("错误：[Web站点]测试失败", copied);
+                ui.Run(() =>
+                {
+                    RightClick(info);
+                    F<ToolStripMenuItem>(ctl, "toolStripMenuItem1").PerformClick();
+                });
+                Assert.Empty(Log(ui, ctl));
+
+                // a message after 清除 is logged and linked to its fields again
+                ui.Run(() => F<Button>(ctl, "btnTestRedis").PerformClick());
+                ui.WaitFor(() => info.Text.EndsWith("\n"));
+                Assert.StartsWith("信息：[Redis]测试通过", Log(ui, ctl).Single());
+            }
+        }
+
+        [Fact]
+        public void CacheManagementWritesTheChosenProviderIntoTheChosenFolder()
+        {
+            string package = Package.NewCopy();
+            string deployed = Package.NewCopy();
+            using (UiHost ui = new UiHost())
+            {
+                ctlDeployment ctl = Open(ui, package);
+                ui.Run(() => F<TextBox>(ctl, "txtIISDircetory").Text = deployed);
+                ui.Post(() => F<ToolStripMenuItem>(ctl, "tsmiCacheManage").PerformClick());
+                frmSelectCache dialog = ui.WaitForForm<frmSelectCache>();
+                ui.Run(() => Assert.True(F<RadioButton>(dialog, "rd_Redis").Checked));
+                ui.Post(() =>
+                {
+                    F<RadioButton>(dialog, "rdMemoryCache").Checked = true;
+                    F<Button>(dialog, "button1").PerformClick();
+                });
+                Assert.Equal("配置成功", ui.WaitForMessage(1));
+                ui.WaitFor(() => !F<TextBox>(ctl, "txtWebCacheServerIp").Enabled);
+                Assert.Equal("", Text(ui, ctl, "txtWebCacheServerIp"));
+                Assert.Contains("Caching.Impl.MemoryCacheProvider", File.ReadAllText(Path.Combine(deployed, "Workflow", "web.config")));
+                Assert.Contains("\"MemoryCacheProvider\"", File.ReadAllText(Path.Combine(deployed, "Web", "platform.appsetting.config")));
+                Assert.Contains("Caching.Impl.RedisCacheProvider", File.ReadAllText(Path.Combine(package, "Workflow", "web.config")));
+            }
+        }
+
+        [Fact]
+        public void ClearCacheEmptiesTheRedisDatabaseOfTheForm()
+        {
+            using (ConnectionMultiplexer redis = ConnectionMultiplexer.Connect("127.0.0.1:16379"))
+            using (UiHost ui = new UiHost())
+            {
+                redis.GetDatabase(1).StringSet("renlavik-tests", "1");
+                ctlDeployment ctl = Open(ui, Package.NewCopy());
+                ui.Post(() => F<ToolStripMenuItem>(ctl, "tsmiClearCache").PerformClick());
+                Assert.Equal("清除缓存成功！", ui.WaitForMessage(1));
+                Assert.False(redis.GetDatabase(1).KeyExists("renlavik-tests"));
+            }
+        }
+    }
+}
