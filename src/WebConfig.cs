@@ -39,6 +39,12 @@ namespace RENLAVIK.AutoDeploymentTool
     /// </summary>
     public class WebConfig
     {
+        public WebConfig()
+        {
+            // Keeps Sites non-null for a section that has none.
+            Sites = new List<Site>();
+        }
+
         public List<Site> Sites { get; set; }
     }
 }

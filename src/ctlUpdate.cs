@@ -172,10 +172,11 @@ namespace RENLAVIK.AutoDeploymentTool
         /// <param name="path"></param>
         private string GetHigherLevelPath(string path)
         {
-            // The trailing backslash is trimmed first so that "C:\a\b\" gives "C:\a" rather than
-            // "C:\a\b". A path with no inner separator gives an empty result, and callers then
-            // skip the work that needs a parent.
-            int lastIndex = path.TrimEnd('\\').LastIndexOf('\\');
+            // The trailing separator is trimmed first so that "C:\a\b\" gives "C:\a" rather than
+            // "C:\a\b". Both '\' and '/' count as separators, so "/x/y/" gives "/x". A path with no
+            // inner separator gives an empty result, and callers then skip the work that needs a
+            // parent.
+            int lastIndex = path.TrimEnd('\\', '/').LastIndexOfAny(new[] { '\\', '/' });
             if (lastIndex > 0)
             {
                 path = path.Substring(0, lastIndex);
@@ -359,11 +360,11 @@ namespace RENLAVIK.AutoDeploymentTool
                                 XmlNodeList xmlSqlList = item.SelectNodes("Sql");
                                 foreach (XmlNode sql in xmlSqlList)
                                 {
-                                    // Comments are stripped before line breaks are removed.
-                                    // Otherwise a "--" comment would swallow the rest of the
-                                    // statement once the lines were joined. Block comments are
-                                    // matched only within a single line.
-                                    string sqlText = Regex.Replace(sql.InnerXml, @"(?m)--.*$|/\*.*?\*/", "").Replace("\r", string.Empty).Replace("\n", string.Empty).Replace("\t", string.Empty);
+                                    // Comments are stripped before line breaks and tabs are
+                                    // replaced with spaces. Otherwise a "--" comment would swallow
+                                    // the rest of the statement once the lines were joined. Block
+                                    // comments are matched only within a single line.
+                                    string sqlText = Regex.Replace(sql.InnerXml, @"(?m)--.*$|/\*.*?\*/", "").Replace("\r", " ").Replace("\n", " ").Replace("\t", " ");
                                     if (!string.IsNullOrWhiteSpace(sqlText))
                                         DbFactory.Instance.GetDbContext().ExecuteCommand(sqlText);
                                 }

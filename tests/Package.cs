@@ -25,10 +25,10 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
             throw new DirectoryNotFoundException("stubs/package");
         }
 
-        /// <summary>A fresh copy of the package in a new temporary folder.</summary>
+        /// <summary>A fresh copy of the package in a new temporary folder of its own.</summary>
         public static string NewCopy()
         {
-            string dest = Path.Combine(Path.GetTempPath(), "renlavik-tests", Guid.NewGuid().ToString("N"));
+            string dest = Path.Combine(Path.GetTempPath(), "renlavik-tests", Guid.NewGuid().ToString("N"), "package");
             Directory.CreateDirectory(dest);
             Copy(dest);
             return dest;

@@ -27,6 +27,11 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
         /// <summary>The answer given to a message box offering Yes (else OK is pressed).</summary>
         public DialogResult YesNoAnswer = DialogResult.Yes;
 
+        /// <summary>How many folder dialogs have been confirmed.</summary>
+        public int FoldersChosen;
+
+        private readonly HashSet<Form> answeredFolderDialogs = new HashSet<Form>();
+
         public UiHost(Func<Form> createForm = null)
         {
             ManualResetEvent ready = new ManualResetEvent(false);
@@ -147,9 +152,20 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
 
         private void AnswerFolderDialog(Form dialogForm)
         {
-            if (!dialogForm.Visible || dialogForm.DialogResult != DialogResult.None)
+            // the dialog's form is reused, so its DialogResult still holds the previous answer:
+            // each showing is answered once, until the form is hidden again
+            if (!dialogForm.Visible || answeredFolderDialogs.Contains(dialogForm))
                 return;
+            answeredFolderDialogs.Add(dialogForm);
+            EventHandler hidden = null;
+            hidden = (s, e) =>
+            {
+                answeredFolderDialogs.Remove(dialogForm);
+                dialogForm.VisibleChanged -= hidden;
+            };
+            dialogForm.VisibleChanged += hidden;
             dialogForm.DialogResult = DialogResult.OK;
+            FoldersChosen++;
         }
 
         public static object Field(object target, string name)

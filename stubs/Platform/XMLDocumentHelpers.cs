@@ -28,20 +28,22 @@ namespace TAP.Web.Common.Utility
         }
 
         /// <summary>
-        /// Removes the node at xpath.
+        /// Removes the node at xpath; a node that is already gone leaves the file as it is.
         /// </summary>
         public static void DeleteXmlNodeByXPath(string filePath, string xpath)
         {
-            Edit(filePath, xpath, node => node.ParentNode.RemoveChild(node));
+            Edit(filePath, xpath, node => node.ParentNode.RemoveChild(node), false);
         }
 
-        private static void Edit(string filePath, string xpath, System.Action<XmlNode> edit)
+        private static void Edit(string filePath, string xpath, System.Action<XmlNode> edit, bool required = true)
         {
             XmlDocument doc = new XmlDocument();
             doc.Load(filePath);
             XmlNode node = doc.SelectSingleNode(xpath);
             if (node == null)
             {
+                if (!required)
+                    return;
                 throw new XmlException("找不到节点：" + xpath + "（" + filePath + "）");
             }
             edit(node);
