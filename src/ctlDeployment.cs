@@ -2276,8 +2276,9 @@ namespace RENLAVIK.AutoDeploymentTool
         {
             var updatePath = AppDomain.CurrentDomain.BaseDirectory;
             // The parent of the tool's base directory is taken. For example, "D:\pkg\Tool\"
-            // becomes "D:\pkg". That folder must hold Web\Web.config.
-            var index = updatePath.TrimEnd('\\').LastIndexOf('\\');
+            // becomes "D:\pkg", and "/pkg/Tool/" becomes "/pkg". That folder must hold
+            // Web\Web.config.
+            var index = updatePath.TrimEnd('\\', '/').LastIndexOfAny(new[] { '\\', '/' });
             if (index > 0)
             {
                 updatePath = updatePath.Substring(0, index);

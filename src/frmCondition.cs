@@ -18,7 +18,8 @@ namespace RENLAVIK.AutoDeploymentTool
         {
             InitializeComponent();
             // Checks run on a worker thread so the form stays responsive; every label change goes
-            // back through BeginInvoke.
+            // back through BeginInvoke, which needs the window handle, so it is created first.
+            CreateHandle();
             Thread t1 = new Thread(delegate()
             {
                 InitComputer();

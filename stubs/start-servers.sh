@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Starts the stand-in servers on 127.0.0.1 that are not yet running: MariaDB (port 13306, data
 # under a temporary folder, seeded from database.sql), Redis (port 16379) and the platform's
-# service host (ports 18081-18084, see ServiceHost/Program.cs).
+# service host (ports 18081-18084, see ServiceHost/Program.cs); and seeds Mono's registry emulation
+# with the .NET versions frmCondition looks for (a 4.x Full key and the 3.5 key of the WCF check).
 set -euo pipefail
 stubs=$(cd "$(dirname "$0")" && pwd)
 run=${RENLAVIK_STUBS_RUN:-${TMPDIR:-/tmp}/renlavik-stubs}
@@ -33,3 +34,8 @@ if ! listening 18084; then
   nohup mono "$host" "$stubs/package" >"$run/servicehost.log" 2>&1 &
   wait_for 18081; wait_for 18082; wait_for 18083; wait_for 18084
 fi
+
+ndp="/etc/mono/registry/LocalMachine/software/microsoft/net framework setup/ndp"
+mkdir -p "$ndp/v4/full" "$ndp/v3.5"
+printf '<values>\n<value name="Install"\ntype="int">1</value>\n<value name="Version"\ntype="string">4.8.04084</value>\n</values>\n' >"$ndp/v4/full/values.xml"
+printf '<values>\n<value name="Install"\ntype="int">1</value>\n<value name="SP"\ntype="int">1</value>\n<value name="Version"\ntype="string">3.5.30729.5420</value>\n</values>\n' >"$ndp/v3.5/values.xml"

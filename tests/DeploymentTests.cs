@@ -226,8 +226,8 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
                     F<Button>(dialog, "button1").PerformClick();
                 });
                 Assert.Equal("配置成功", ui.WaitForMessage(1));
-                ui.WaitFor(() => !F<TextBox>(ctl, "txtWebCacheServerIp").Enabled);
-                Assert.Equal("", Text(ui, ctl, "txtWebCacheServerIp"));
+                ui.WaitFor(() => F<TextBox>(ctl, "txtWebCacheServerIp").Text == "");
+                Assert.False(ui.Run(() => F<TextBox>(ctl, "txtWebCacheServerIp").Enabled));
                 Assert.Contains("Caching.Impl.MemoryCacheProvider", File.ReadAllText(Path.Combine(deployed, "Workflow", "web.config")));
                 Assert.Contains("\"MemoryCacheProvider\"", File.ReadAllText(Path.Combine(deployed, "Web", "platform.appsetting.config")));
                 Assert.Contains("Caching.Impl.RedisCacheProvider", File.ReadAllText(Path.Combine(package, "Workflow", "web.config")));

@@ -58,6 +58,15 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
             Environment.CurrentDirectory = tool;
         }
 
+        /// <summary>Puts the stand-ins for cmd.exe, iisreset and explorer.exe on PATH.</summary>
+        public static void StubsOnPath()
+        {
+            string bin = Path.Combine(Path.GetDirectoryName(Source), "bin");
+            string path = Environment.GetEnvironmentVariable("PATH");
+            if (!path.StartsWith(bin + ":"))
+                Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+        }
+
         private static void Copy(string dest)
         {
             Shell("cp", "-a", Source + "/.", dest);

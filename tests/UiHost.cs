@@ -12,14 +12,15 @@ using Xunit;
 namespace RENLAVIK.AutoDeploymentTool.Tests
 {
     /// <summary>
-    /// Runs a window on its own UI thread, runs test steps on that thread, and answers the modal
-    /// message boxes the handlers show; a folder dialog is confirmed with the path set on it before.
+    /// Opens a window on the one UI thread the tests share (Mono's forms keep to one message loop
+    /// well), runs test steps on that thread, and answers the modal message boxes the handlers
+    /// show; a folder dialog is confirmed with the path set on it before.
     /// </summary>
     public sealed class UiHost : IDisposable
     {
-        private readonly Thread thread;
+        private static Form root;
         private readonly System.Threading.Timer watcher;
-        private Form form;
+        private readonly Form form;
 
         /// <summary>Every message box text shown so far.</summary>
         public readonly List<string> Messages = new List<string>();
@@ -27,25 +28,35 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
         /// <summary>The answer given to a message box offering Yes (else OK is pressed).</summary>
         public DialogResult YesNoAnswer = DialogResult.Yes;
 
-        /// <summary>How many folder dialogs have been confirmed.</summary>
-        public int FoldersChosen;
-
         private readonly HashSet<Form> answeredFolderDialogs = new HashSet<Form>();
 
         public UiHost(Func<Form> createForm = null)
         {
-            ManualResetEvent ready = new ManualResetEvent(false);
-            thread = new Thread(() =>
+            StartUiThread();
+            form = (Form)root.Invoke(new Func<Form>(() =>
             {
-                form = createForm == null ? new Form { Width = 1400, Height = 900 } : createForm();
-                form.Shown += (s, e) => ready.Set();
-                Application.Run(form);
+                Form window = createForm == null ? new Form { Width = 1400, Height = 900 } : createForm();
+                window.Show();
+                return window;
+            }));
+            watcher = new System.Threading.Timer(_ => AnswerDialogs(), null, 200, 200);
+        }
+
+        private static void StartUiThread()
+        {
+            if (root != null)
+                return;
+            ManualResetEvent ready = new ManualResetEvent(false);
+            Thread thread = new Thread(() =>
+            {
+                root = new Form { ShowInTaskbar = false, Size = new System.Drawing.Size(1, 1) };
+                root.Shown += (s, e) => ready.Set();
+                Application.Run(root);
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
-            Assert.True(ready.WaitOne(TimeSpan.FromSeconds(60)), "window did not open");
-            watcher = new System.Threading.Timer(_ => AnswerDialogs(), null, 200, 200);
+            Assert.True(ready.WaitOne(TimeSpan.FromSeconds(60)), "UI thread did not start");
         }
 
         public Form Form { get { return form; } }
@@ -165,7 +176,6 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
             };
             dialogForm.VisibleChanged += hidden;
             dialogForm.DialogResult = DialogResult.OK;
-            FoldersChosen++;
         }
 
         public static object Field(object target, string name)
@@ -182,15 +192,7 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
         public void Dispose()
         {
             watcher.Dispose();
-            try
-            {
-                form.Invoke(new MethodInvoker(() => Application.ExitThread()));
-            }
-            catch (Exception)
-            {
-                // the window is already gone
-            }
-            thread.Join(TimeSpan.FromSeconds(10));
+            Run(() => form.Close());
         }
     }
 }

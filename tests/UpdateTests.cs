@@ -33,12 +33,15 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
 
         private static object[] ChooseDeployed(UiHost ui, ctlUpdate ctl, string deployed)
         {
-            ui.Run(() => F<TextBox>(ctl, "txtDeployDir").Text = deployed);
-            int chosen = ui.FoldersChosen;
+            Label deployMsg = F<Label>(ctl, "lbDeployMsg");
+            ui.Run(() =>
+            {
+                F<TextBox>(ctl, "txtDeployDir").Text = deployed;
+                // BindDeploy rewrites the label once the chosen folder is read
+                deployMsg.Text = "?";
+            });
             ui.Post(() => F<Button>(ctl, "btnSelectDeployDir").PerformClick());
-            ui.WaitFor(() => ui.FoldersChosen > chosen);
-            // the window takes clicks again once the dialog has closed
-            ui.WaitFor(() => ui.Form.Enabled);
+            ui.WaitFor(() => deployMsg.Text != "?");
             return ui.Run(() => F<ComboBox>(ctl, "cbxUpdateVersion").Items.Cast<object>().ToArray());
         }
 
@@ -46,8 +49,9 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
         {
             ui.Post(() => F<Button>(ctl, "btnUpdate").PerformClick());
             Assert.Equal("您确认从1.0版本升级到1.1版本？", ui.WaitForMessage(1));
-            // the upgrade thread disables the controls first and enables them again when it ends
-            ui.WaitFor(() => !F<ComboBox>(ctl, "cbxUpdateVersion").Enabled);
+            // the upgrade thread ends with the new version or at the first error, then enables the controls
+            RichTextBox log = F<RichTextBox>(ctl, "rtxUpdateLog");
+            ui.WaitFor(() => log.Text.Contains("成功升级到") || log.Text.Contains("错误："));
             ui.WaitFor(() => F<ComboBox>(ctl, "cbxUpdateVersion").Enabled);
         }
 
