@@ -9,15 +9,12 @@ using MySqlConnector;
 using StackExchange.Redis;
 using Xunit;
 
+using static RENLAVIK.AutoDeploymentTool.Tests.UiHost;
+
 namespace RENLAVIK.AutoDeploymentTool.Tests
 {
     public class DeploymentTests
     {
-        private static T F<T>(object target, string name)
-        {
-            return (T)UiHost.Field(target, name);
-        }
-
         private static ctlDeployment Open(UiHost ui, string copy, string type = "Deploy")
         {
             Package.StartToolIn(copy);
@@ -26,12 +23,12 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
 
         private static string Text(UiHost ui, ctlDeployment ctl, string name)
         {
-            return ui.Run(() => F<Control>(ctl, name).Text);
+            return ui.Run(() => Field<Control>(ctl, name).Text);
         }
 
         private static string[] Log(UiHost ui, ctlDeployment ctl)
         {
-            return ui.Run(() => F<RichTextBox>(ctl, "txtInfo").Lines.Where(l => l.Length > 0).ToArray());
+            return ui.Run(() => Field<RichTextBox>(ctl, "txtInfo").Lines.Where(l => l.Length > 0).ToArray());
         }
 
         private static void Edit(string file, Func<string, string> edit)
@@ -60,7 +57,7 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
 
                 // 刷新 after the file is put right reloads it without the warning
                 Edit(webConfig, s => s.Replace(":18090/", ":18083/"));
-                ui.Run(() => F<Button>(ctl, "button3").PerformClick());
+                ui.Run(() => Field<Button>(ctl, "button3").PerformClick());
                 Assert.Equal("18083", Text(ui, ctl, "txtWebSSOServicePort"));
                 Assert.Empty(Log(ui, ctl));
             }
@@ -76,25 +73,25 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
                 ctlDeployment ctl = Open(ui, copy);
                 ui.Run(() =>
                 {
-                    F<TextBox>(ctl, "txtRootWebPort").Text = "18091";
-                    F<TextBox>(ctl, "txtLoginPage").Text = "/Other.aspx";
-                    F<RadioButton>(ctl, "rd_cookies_yes").Checked = true;
-                    F<TextBox>(ctl, "txtDomain").Text = "platform.example";
-                    F<RadioButton>(ctl, "rd_rs_yes").Checked = true;
-                    F<TextBox>(ctl, "txtResourceSimUsername").Text = "res";
-                    F<TextBox>(ctl, "txtWebDbConnStr").Text = connectionString;
-                    F<TextBox>(ctl, "txtWindowsServiceName").Text = "NewHost";
-                    F<TextBox>(ctl, "txtWindowsSSOServicePort").Text = "18093";
-                    F<TextBox>(ctl, "txtWindowsAttachmentServicePort").Text = "18094";
-                    F<TextBox>(ctl, "txtCodeDefaultPwd").Text = "654321";
+                    Field<TextBox>(ctl, "txtRootWebPort").Text = "18091";
+                    Field<TextBox>(ctl, "txtLoginPage").Text = "/Other.aspx";
+                    Field<RadioButton>(ctl, "rd_cookies_yes").Checked = true;
+                    Field<TextBox>(ctl, "txtDomain").Text = "platform.example";
+                    Field<RadioButton>(ctl, "rd_rs_yes").Checked = true;
+                    Field<TextBox>(ctl, "txtResourceSimUsername").Text = "res";
+                    Field<TextBox>(ctl, "txtWebDbConnStr").Text = connectionString;
+                    Field<TextBox>(ctl, "txtWindowsServiceName").Text = "NewHost";
+                    Field<TextBox>(ctl, "txtWindowsSSOServicePort").Text = "18093";
+                    Field<TextBox>(ctl, "txtWindowsAttachmentServicePort").Text = "18094";
+                    Field<TextBox>(ctl, "txtCodeDefaultPwd").Text = "654321";
                 });
                 try
                 {
-                    ui.Post(() => F<ToolStripMenuItem>(ctl, "tsmiSaveAll").PerformClick());
+                    ui.Post(() => Field<ToolStripMenuItem>(ctl, "tsmiSaveAll").PerformClick());
                     Assert.StartsWith("1. Web站点配置", ui.WaitForMessage(1));
                     Assert.Equal("有存在的文件已保存成功！", ui.WaitForMessage(2));
 
-                    ui.WaitFor(() => F<TextBox>(ctl, "txtDomain").Text == "platform.example");
+                    ui.WaitFor(() => Field<TextBox>(ctl, "txtDomain").Text == "platform.example");
                     Assert.Equal("18091", Text(ui, ctl, "txtRootWebPort"));
                     Assert.Equal("/Other.aspx", Text(ui, ctl, "txtLoginPage"));
                     Assert.Equal("res", Text(ui, ctl, "txtResourceSimUsername"));
@@ -136,13 +133,13 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
                 ctlDeployment ctl = Open(ui, package);
                 ui.Run(() =>
                 {
-                    F<TextBox>(ctl, "txtIISDircetory").Text = previous;
-                    F<FolderBrowserDialog>(ctl, "folderBrowserDialog1").SelectedPath = target;
+                    Field<TextBox>(ctl, "txtIISDircetory").Text = previous;
+                    Field<FolderBrowserDialog>(ctl, "folderBrowserDialog1").SelectedPath = target;
                 });
-                ui.Post(() => F<Button>(ctl, "btnSelectIISDictory").PerformClick());
+                ui.Post(() => Field<Button>(ctl, "btnSelectIISDictory").PerformClick());
                 Assert.Equal("是否把当前目录的部署文件复制至此选择的目录", ui.WaitForMessage(1));
                 Assert.Equal("复制成功,加载部署站点目录的配置", ui.WaitForMessage(2));
-                ui.WaitFor(() => F<TextBox>(ctl, "txtIISDircetory").Text == target);
+                ui.WaitFor(() => Field<TextBox>(ctl, "txtIISDircetory").Text == target);
                 Assert.Equal("/Login.aspx", Text(ui, ctl, "txtLoginPage"));
                 Assert.True(File.Exists(Path.Combine(target, "Web", "Web.config")));
                 Assert.True(File.Exists(Path.Combine(target, "ServiceHost", "V75", "Services", "Security", "RENLAVIK.Security.dll.config")));
@@ -166,12 +163,12 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
             using (UiHost ui = new UiHost())
             {
                 ctlDeployment ctl = Open(ui, Package.NewCopy());
-                RichTextBox info = F<RichTextBox>(ctl, "txtInfo");
+                RichTextBox info = Field<RichTextBox>(ctl, "txtInfo");
                 ui.Run(() =>
                 {
-                    F<Button>(ctl, "btnTestRedis").PerformClick();
-                    F<TextBox>(ctl, "txtRootWebPort").Text = "18099";
-                    F<Button>(ctl, "btnTestWeb").PerformClick();
+                    Field<Button>(ctl, "btnTestRedis").PerformClick();
+                    Field<TextBox>(ctl, "txtRootWebPort").Text = "18099";
+                    Field<Button>(ctl, "btnTestWeb").PerformClick();
                 });
                 ui.WaitFor(() => Log(ui, ctl).Length == 2);
 
@@ -182,14 +179,14 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
                 });
                 Assert.StartsWith("错误：[Web站点]测试失败", ui.WaitForMessage(1));
                 Color red = Color.FromArgb(231, 76, 60);
-                Assert.Equal(red, ui.Run(() => F<TextBox>(ctl, "txtRootWebPort").BackColor));
-                Assert.NotEqual(red, ui.Run(() => F<TextBox>(ctl, "txtWebCacheServerPort").BackColor));
+                Assert.Equal(red, ui.Run(() => Field<TextBox>(ctl, "txtRootWebPort").BackColor));
+                Assert.NotEqual(red, ui.Run(() => Field<TextBox>(ctl, "txtWebCacheServerPort").BackColor));
 
                 ui.Run(() =>
                 {
                     RightClick(info);
-                    F<ToolStripMenuItem>(ctl, "全选ToolStripMenuItem").PerformClick();
-                    F<ToolStripMenuItem>(ctl, "复制ToolStripMenuItem").PerformClick();
+                    Field<ToolStripMenuItem>(ctl, "全选ToolStripMenuItem").PerformClick();
+                    Field<ToolStripMenuItem>(ctl, "复制ToolStripMenuItem").PerformClick();
                 });
                 string copied = ui.Run(() => Clipboard.GetText());
                 Assert.StartsWith("信息：[Redis]测试通过", copied);
@@ -197,12 +194,12 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
                 ui.Run(() =>
                 {
                     RightClick(info);
-                    F<ToolStripMenuItem>(ctl, "toolStripMenuItem1").PerformClick();
+                    Field<ToolStripMenuItem>(ctl, "toolStripMenuItem1").PerformClick();
                 });
                 Assert.Empty(Log(ui, ctl));
 
                 // a message after 清除 is logged and linked to its fields again
-                ui.Run(() => F<Button>(ctl, "btnTestRedis").PerformClick());
+                ui.Run(() => Field<Button>(ctl, "btnTestRedis").PerformClick());
                 ui.WaitFor(() => info.Text.EndsWith("\n"));
                 Assert.StartsWith("信息：[Redis]测试通过", Log(ui, ctl).Single());
             }
@@ -216,18 +213,18 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
             using (UiHost ui = new UiHost())
             {
                 ctlDeployment ctl = Open(ui, package);
-                ui.Run(() => F<TextBox>(ctl, "txtIISDircetory").Text = deployed);
-                ui.Post(() => F<ToolStripMenuItem>(ctl, "tsmiCacheManage").PerformClick());
+                ui.Run(() => Field<TextBox>(ctl, "txtIISDircetory").Text = deployed);
+                ui.Post(() => Field<ToolStripMenuItem>(ctl, "tsmiCacheManage").PerformClick());
                 frmSelectCache dialog = ui.WaitForForm<frmSelectCache>();
-                ui.Run(() => Assert.True(F<RadioButton>(dialog, "rd_Redis").Checked));
+                ui.Run(() => Assert.True(Field<RadioButton>(dialog, "rd_Redis").Checked));
                 ui.Post(() =>
                 {
-                    F<RadioButton>(dialog, "rdMemoryCache").Checked = true;
-                    F<Button>(dialog, "button1").PerformClick();
+                    Field<RadioButton>(dialog, "rdMemoryCache").Checked = true;
+                    Field<Button>(dialog, "button1").PerformClick();
                 });
                 Assert.Equal("配置成功", ui.WaitForMessage(1));
-                ui.WaitFor(() => F<TextBox>(ctl, "txtWebCacheServerIp").Text == "");
-                Assert.False(ui.Run(() => F<TextBox>(ctl, "txtWebCacheServerIp").Enabled));
+                ui.WaitFor(() => Field<TextBox>(ctl, "txtWebCacheServerIp").Text == "");
+                Assert.False(ui.Run(() => Field<TextBox>(ctl, "txtWebCacheServerIp").Enabled));
                 Assert.Contains("Caching.Impl.MemoryCacheProvider", File.ReadAllText(Path.Combine(deployed, "Workflow", "web.config")));
                 Assert.Contains("\"MemoryCacheProvider\"", File.ReadAllText(Path.Combine(deployed, "Web", "platform.appsetting.config")));
                 Assert.Contains("Caching.Impl.RedisCacheProvider", File.ReadAllText(Path.Combine(package, "Workflow", "web.config")));
@@ -242,7 +239,7 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
             {
                 redis.GetDatabase(1).StringSet("renlavik-tests", "1");
                 ctlDeployment ctl = Open(ui, Package.NewCopy());
-                ui.Post(() => F<ToolStripMenuItem>(ctl, "tsmiClearCache").PerformClick());
+                ui.Post(() => Field<ToolStripMenuItem>(ctl, "tsmiClearCache").PerformClick());
                 Assert.Equal("清除缓存成功！", ui.WaitForMessage(1));
                 Assert.False(redis.GetDatabase(1).KeyExists("renlavik-tests"));
             }

@@ -5,15 +5,12 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
 
+using static RENLAVIK.AutoDeploymentTool.Tests.UiHost;
+
 namespace RENLAVIK.AutoDeploymentTool.Tests
 {
     public class ToolsTests
     {
-        private static T F<T>(object target, string name)
-        {
-            return (T)UiHost.Field(target, name);
-        }
-
         private static ctlDeployment Open(UiHost ui, string copy)
         {
             Package.StubsOnPath();
@@ -23,7 +20,7 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
 
         private static void Click(UiHost ui, ctlDeployment ctl, string menuItem)
         {
-            ui.Post(() => F<ToolStripMenuItem>(ctl, menuItem).PerformClick());
+            ui.Post(() => Field<ToolStripMenuItem>(ctl, menuItem).PerformClick());
         }
 
         [Fact]
@@ -47,16 +44,16 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
                 File.WriteAllText(oci, "");
                 Click(ui, ctl, "tsmiCondition");
                 frmCondition condition = ui.WaitForForm<frmCondition>();
-                ui.WaitFor(() => F<Label>(condition, "lbODACStatus").Text == "已安装" && F<Label>(condition, "lbNetStatus").Text == "已安装" && F<Label>(condition, "lbWCFStatus").Text == "已安装");
-                ui.WaitFor(() => F<Label>(condition, "lbComputer").Text.Contains("计算机名：" + Environment.MachineName));
+                ui.WaitFor(() => Field<Label>(condition, "lbODACStatus").Text == "已安装" && Field<Label>(condition, "lbNetStatus").Text == "已安装" && Field<Label>(condition, "lbWCFStatus").Text == "已安装");
+                ui.WaitFor(() => Field<Label>(condition, "lbComputer").Text.Contains("计算机名：" + Environment.MachineName));
 
                 File.Delete(oci);
                 string[] statuses = { "lbNetStatus", "lbODACStatus", "lbWCFStatus" };
-                ui.Run(() => Array.ForEach(statuses, s => F<Label>(condition, s).Text = ""));
+                ui.Run(() => Array.ForEach(statuses, s => Field<Label>(condition, s).Text = ""));
                 // the designer hides the button (Visible = false), so its click is raised directly
-                ui.Run(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(F<Button>(condition, "btnConditionTest"), new object[] { EventArgs.Empty }));
-                ui.WaitFor(() => Array.TrueForAll(statuses, s => F<Label>(condition, s).Text != ""));
-                Assert.Equal(new[] { "已安装", "未安装", "已安装" }, ui.Run(() => Array.ConvertAll(statuses, s => F<Label>(condition, s).Text)));
+                ui.Run(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Button>(condition, "btnConditionTest"), new object[] { EventArgs.Empty }));
+                ui.WaitFor(() => Array.TrueForAll(statuses, s => Field<Label>(condition, s).Text != ""));
+                Assert.Equal(new[] { "已安装", "未安装", "已安装" }, ui.Run(() => Array.ConvertAll(statuses, s => Field<Label>(condition, s).Text)));
                 ui.Run(() => condition.Close());
             }
         }
@@ -74,15 +71,15 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
                 ctlDeployment ctl = ui.Show(() => new ctlDeployment("Deploy"));
                 Click(ui, ctl, "tsmiFileCompare");
                 frmFileCompare compare = ui.WaitForForm<frmFileCompare>();
-                ui.Run(() => F<FolderBrowserDialog>(compare, "folderBrowserDialog").SelectedPath = deployed);
-                ui.Post(() => F<Button>(compare, "btnSelectDeployDir").PerformClick());
-                ui.WaitFor(() => F<TextBox>(compare, "txtDeployDir").Text == deployed);
-                ui.Run(() => F<Button>(compare, "btnCompare").PerformClick());
-                ui.WaitFor(() => F<RichTextBox>(compare, "rtxDifference").Text.Contains("（共"));
+                ui.Run(() => Field<FolderBrowserDialog>(compare, "folderBrowserDialog").SelectedPath = deployed);
+                ui.Post(() => Field<Button>(compare, "btnSelectDeployDir").PerformClick());
+                ui.WaitFor(() => Field<TextBox>(compare, "txtDeployDir").Text == deployed);
+                ui.Run(() => Field<Button>(compare, "btnCompare").PerformClick());
+                ui.WaitFor(() => Field<RichTextBox>(compare, "rtxDifference").Text.Contains("（共"));
 
-                string added = ui.Run(() => F<RichTextBox>(compare, "rtxNew").Text);
-                string removed = ui.Run(() => F<RichTextBox>(compare, "rtxOld").Text);
-                string changed = ui.Run(() => F<RichTextBox>(compare, "rtxDifference").Text);
+                string added = ui.Run(() => Field<RichTextBox>(compare, "rtxNew").Text);
+                string removed = ui.Run(() => Field<RichTextBox>(compare, "rtxOld").Text);
+                string changed = ui.Run(() => Field<RichTextBox>(compare, "rtxDifference").Text);
                 Assert.Contains("Default.html", added);
                 Assert.DoesNotContain("Web.config", added);
                 Assert.Contains("Extra.html", removed);
@@ -101,19 +98,19 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
                 ctlDeployment ctl = Open(ui, Package.NewCopy());
                 Click(ui, ctl, "tsmiDeploy");
                 frmSelectInstallItems items = ui.WaitForForm<frmSelectInstallItems>();
-                ui.Post(() => F<Button>(items, "button1").PerformClick());
+                ui.Post(() => Field<Button>(items, "button1").PerformClick());
                 Assert.Equal("站点名称不能为空!", ui.WaitForMessage(1));
 
                 string empty = Path.Combine(Path.GetTempPath(), "renlavik-tests", Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(empty);
                 ui.Run(() =>
                 {
-                    F<TextBox>(ctl, "txtWebSiteName").Text = "Platform";
-                    F<TextBox>(ctl, "txtIISDircetory").Text = empty;
+                    Field<TextBox>(ctl, "txtWebSiteName").Text = "Platform";
+                    Field<TextBox>(ctl, "txtIISDircetory").Text = empty;
                 });
                 Click(ui, ctl, "tsmiDeploy");
                 items = ui.WaitForForm<frmSelectInstallItems>();
-                ui.Post(() => F<Button>(items, "button1").PerformClick());
+                ui.Post(() => Field<Button>(items, "button1").PerformClick());
                 Assert.Equal("部署站点目录不存在部署文件，请先执行复制部署文件到部署站点目录,再执行部署", ui.WaitForMessage(2));
             }
         }
@@ -129,13 +126,13 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
                 Click(ui, ctl, "tsmiResetIIS");
                 Assert.Equal("重启IIS成功！", ui.WaitForMessage(1));
 
-                ui.Run(() => F<ToolStripMenuItem>(ctl, "tsmiBrowse").PerformClick());
+                ui.Run(() => Field<ToolStripMenuItem>(ctl, "tsmiBrowse").PerformClick());
                 ui.WaitFor(() => File.ReadAllText(opened).Length > 0);
                 Assert.Equal("http://127.0.0.1:18081", File.ReadAllText(opened).Trim());
 
                 Click(ui, ctl, "tsmiHelp");
                 frmHelp help = ui.WaitForForm<frmHelp>();
-                Assert.Contains("缓存管理", ui.Run(() => F<TextBox>(help, "txtHelp").Text));
+                Assert.Contains("缓存管理", ui.Run(() => Field<TextBox>(help, "txtHelp").Text));
                 ui.Run(() => help.Close());
             }
         }

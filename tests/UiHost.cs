@@ -178,6 +178,12 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
             dialogForm.DialogResult = DialogResult.OK;
         }
 
+        /// <summary>A private field of a form or control, such as one of its child controls.</summary>
+        public static T Field<T>(object target, string name)
+        {
+            return (T)Field(target, name);
+        }
+
         public static object Field(object target, string name)
         {
             for (Type type = target.GetType(); type != null; type = type.BaseType)

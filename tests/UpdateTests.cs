@@ -6,15 +6,12 @@ using System.Xml.Linq;
 using MySqlConnector;
 using Xunit;
 
+using static RENLAVIK.AutoDeploymentTool.Tests.UiHost;
+
 namespace RENLAVIK.AutoDeploymentTool.Tests
 {
     public class UpdateTests
     {
-        private static T F<T>(object target, string name)
-        {
-            return (T)UiHost.Field(target, name);
-        }
-
         /// <summary>A deployed copy of the package at version 1.0, with the file 1.1 deletes.</summary>
         private static string Deployed10()
         {
@@ -33,26 +30,26 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
 
         private static object[] ChooseDeployed(UiHost ui, ctlUpdate ctl, string deployed)
         {
-            Label deployMsg = F<Label>(ctl, "lbDeployMsg");
+            Label deployMsg = Field<Label>(ctl, "lbDeployMsg");
             ui.Run(() =>
             {
-                F<TextBox>(ctl, "txtDeployDir").Text = deployed;
+                Field<TextBox>(ctl, "txtDeployDir").Text = deployed;
                 // BindDeploy rewrites the label once the chosen folder is read
                 deployMsg.Text = "?";
             });
-            ui.Post(() => F<Button>(ctl, "btnSelectDeployDir").PerformClick());
+            ui.Post(() => Field<Button>(ctl, "btnSelectDeployDir").PerformClick());
             ui.WaitFor(() => deployMsg.Text != "?");
-            return ui.Run(() => F<ComboBox>(ctl, "cbxUpdateVersion").Items.Cast<object>().ToArray());
+            return ui.Run(() => Field<ComboBox>(ctl, "cbxUpdateVersion").Items.Cast<object>().ToArray());
         }
 
         private static void Upgrade(UiHost ui, ctlUpdate ctl)
         {
-            ui.Post(() => F<Button>(ctl, "btnUpdate").PerformClick());
+            ui.Post(() => Field<Button>(ctl, "btnUpdate").PerformClick());
             Assert.Equal("您确认从1.0版本升级到1.1版本？", ui.WaitForMessage(1));
             // the upgrade thread ends with the new version or at the first error, then enables the controls
-            RichTextBox log = F<RichTextBox>(ctl, "rtxUpdateLog");
+            RichTextBox log = Field<RichTextBox>(ctl, "rtxUpdateLog");
             ui.WaitFor(() => log.Text.Contains("成功升级到") || log.Text.Contains("错误："));
-            ui.WaitFor(() => F<ComboBox>(ctl, "cbxUpdateVersion").Enabled);
+            ui.WaitFor(() => Field<ComboBox>(ctl, "cbxUpdateVersion").Enabled);
         }
 
         private static int VersionRows()
@@ -86,14 +83,14 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
                 using (UiHost ui = new UiHost())
                 {
                     ctlUpdate ctl = ui.Show(() => new ctlUpdate());
-                    Assert.Equal("当前最新版本为：1.1", ui.Run(() => F<Label>(ctl, "lbUpdateMsg").Text));
+                    Assert.Equal("当前最新版本为：1.1", ui.Run(() => Field<Label>(ctl, "lbUpdateMsg").Text));
                     Assert.Empty(ChooseDeployed(ui, ctl, Path.GetDirectoryName(deployed)));
                     Assert.Equal(new object[] { "1.1" }, ChooseDeployed(ui, ctl, deployed));
 
                     Upgrade(ui, ctl);
-                    ui.WaitFor(() => F<Label>(ctl, "lbLatestVersionMsg").Visible);
+                    ui.WaitFor(() => Field<Label>(ctl, "lbLatestVersionMsg").Visible);
                     Assert.Equal("1.1", DeployedVersion(deployed));
-                    Assert.Equal("部署版本为：1.1", ui.Run(() => F<Label>(ctl, "lbDeployMsg").Text));
+                    Assert.Equal("部署版本为：1.1", ui.Run(() => Field<Label>(ctl, "lbDeployMsg").Text));
                     string backup = Directory.GetDirectories(Path.Combine(Path.GetDirectoryName(deployed), "bak")).Single();
                     Assert.Equal("平台 1.0", File.ReadAllText(Path.Combine(backup, "Web", "Default.html")));
                     Assert.False(File.Exists(Path.Combine(deployed, "Web", "Obsolete.html")));
@@ -104,7 +101,7 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
                     Assert.DoesNotContain("ReportServer", webConfig);
                     Assert.Contains("\"Session.Timeout\" value=\"30\"", File.ReadAllText(Path.Combine(deployed, "Web", "platform.appsetting.config")));
 
-                    RichTextBox log = F<RichTextBox>(ctl, "rtxUpdateLog");
+                    RichTextBox log = Field<RichTextBox>(ctl, "rtxUpdateLog");
                     Assert.DoesNotContain("错误", ui.Run(() => log.Text));
                     string remind = "新增配置“MaxAttachmentSize”需要手动到部署界面配置......";
                     Color remindColor = ui.Run(() =>
@@ -119,7 +116,7 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
                     ChooseDeployed(ui, ctl, deployed);
                     ui.Messages.Clear();
                     Upgrade(ui, ctl);
-                    ui.WaitFor(() => F<Label>(ctl, "lbLatestVersionMsg").Visible);
+                    ui.WaitFor(() => Field<Label>(ctl, "lbLatestVersionMsg").Visible);
                     Assert.DoesNotContain("错误", ui.Run(() => log.Text));
                     Assert.Equal(1, VersionRows());
                 }
@@ -143,10 +140,10 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
                 ctlUpdate ctl = ui.Show(() => new ctlUpdate());
                 ChooseDeployed(ui, ctl, deployed);
                 Upgrade(ui, ctl);
-                ui.WaitFor(() => F<RichTextBox>(ctl, "rtxUpdateLog").Text.Contains("错误："));
+                ui.WaitFor(() => Field<RichTextBox>(ctl, "rtxUpdateLog").Text.Contains("错误："));
                 Assert.Equal("1.0", DeployedVersion(deployed));
                 Assert.DoesNotContain("MaxAttachmentSize", File.ReadAllText(Path.Combine(deployed, "Web", "Web.config")));
-                Assert.DoesNotContain("更新配置", ui.Run(() => F<RichTextBox>(ctl, "rtxUpdateLog").Text));
+                Assert.DoesNotContain("更新配置", ui.Run(() => Field<RichTextBox>(ctl, "rtxUpdateLog").Text));
                 Assert.Equal(0, VersionRows());
             }
         }

@@ -11,7 +11,9 @@ namespace System.Data.OracleClient
 
         public OracleConnection(string connectionString)
         {
-            Inner = new MySqlConnection(connectionString);
+            // The tool uses no System.Transactions; under Mono a stray ambient transaction would
+            // otherwise pull the connection into an XA transaction that is never committed.
+            Inner = new MySqlConnection(new MySqlConnectionStringBuilder(connectionString) { AutoEnlist = false }.ConnectionString);
         }
 
         public ConnectionState State

@@ -11,7 +11,8 @@ namespace TAP.Persistence
 
         public DbContext(string connectionString)
         {
-            this.connectionString = connectionString;
+            // No ambient transaction is joined, as with OracleConnection.
+            this.connectionString = new MySqlConnectionStringBuilder(connectionString) { AutoEnlist = false }.ConnectionString;
         }
 
         /// <summary>
