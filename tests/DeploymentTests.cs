@@ -15,20 +15,9 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
 {
     public class DeploymentTests
     {
-        private static ctlDeployment Open(UiHost ui, string copy, string type = "Deploy")
-        {
-            Package.StartToolIn(copy);
-            return ui.Show(() => new ctlDeployment(type));
-        }
-
         private static string Text(UiHost ui, ctlDeployment ctl, string name)
         {
             return ui.Run(() => Field<Control>(ctl, name).Text);
-        }
-
-        private static string[] Log(UiHost ui, ctlDeployment ctl)
-        {
-            return ui.Run(() => Field<RichTextBox>(ctl, "txtInfo").Lines.Where(l => l.Length > 0).ToArray());
         }
 
         private static void Edit(string file, Func<string, string> edit)
@@ -44,7 +33,7 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
             Edit(webConfig, s => s.Replace("18083/RENLAVIK.Security/AuthorityService", "18090/RENLAVIK.Security/AuthorityService"));
             using (UiHost ui = new UiHost())
             {
-                ctlDeployment ctl = Open(ui, copy, "Config");
+                ctlDeployment ctl = ui.ShowDeployment(copy, "Config");
                 Assert.Equal("18090", Text(ui, ctl, "txtWebSSOServicePort"));
                 Assert.Equal("18083", Text(ui, ctl, "txtWindowsSSOServicePort"));
                 Assert.Equal("16379", Text(ui, ctl, "txtWebCacheServerPort"));
@@ -52,14 +41,14 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
                 Assert.Equal("RENLAVIKServiceHost", Text(ui, ctl, "txtWindowsServiceName"));
                 Assert.Equal("1001", Text(ui, ctl, "txtCodePKBasicCode"));
                 Assert.Equal("http://127.0.0.1:18084/Resource/", Text(ui, ctl, "txtCodeResourceUrl"));
-                ui.WaitFor(() => Log(ui, ctl).Length == 1);
-                Assert.Contains("单点登录端口", Log(ui, ctl)[0]);
+                ui.WaitFor(() => ui.Log(ctl).Length == 1);
+                Assert.Contains("单点登录端口", ui.Log(ctl)[0]);
 
                 // 刷新 after the file is put right reloads it without the warning
                 Edit(webConfig, s => s.Replace(":18090/", ":18083/"));
                 ui.Run(() => Field<Button>(ctl, "button3").PerformClick());
                 Assert.Equal("18083", Text(ui, ctl, "txtWebSSOServicePort"));
-                Assert.Empty(Log(ui, ctl));
+                Assert.Empty(ui.Log(ctl));
             }
         }
 
@@ -70,7 +59,7 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
             string connectionString = Package.ConnectionString + ";Connection Timeout=5";
             using (UiHost ui = new UiHost())
             {
-                ctlDeployment ctl = Open(ui, copy);
+                ctlDeployment ctl = ui.ShowDeployment(copy);
                 ui.Run(() =>
                 {
                     Field<TextBox>(ctl, "txtRootWebPort").Text = "18091";
@@ -103,7 +92,7 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
                         Assert.Equal(connectionString, (string)XDocument.Load(dataSources).Descendants("ConnectionString").First());
                     Assert.Contains("127.0.0.1:16379,defaultDatabase=1", File.ReadAllText(Path.Combine(copy, "Web", "platform.appsetting.config")));
                     // the two files disagree now, and the reload says so
-                    Assert.Contains(Log(ui, ctl), l => l.Contains("单点登录端口"));
+                    Assert.Contains(ui.Log(ctl), l => l.Contains("单点登录端口"));
                 }
                 finally
                 {
@@ -130,7 +119,7 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
             Package.Shell("ln", "-s", "Workflow", Path.Combine(target, "workflow"));
             using (UiHost ui = new UiHost())
             {
-                ctlDeployment ctl = Open(ui, package);
+                ctlDeployment ctl = ui.ShowDeployment(package);
                 ui.Run(() =>
                 {
                     Field<TextBox>(ctl, "txtIISDircetory").Text = previous;
@@ -145,7 +134,7 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
                 Assert.True(File.Exists(Path.Combine(target, "ServiceHost", "V75", "Services", "Security", "RENLAVIK.Security.dll.config")));
                 Assert.Equal(Directory.GetDirectories(package).Select(Path.GetFileName).OrderBy(n => n),
                              Directory.GetDirectories(target).Select(Path.GetFileName).OrderBy(n => n));
-                Assert.Empty(Log(ui, ctl));
+                Assert.Empty(ui.Log(ctl));
                 Assert.Equal(2, ui.Messages.Count);
             }
         }
@@ -162,7 +151,7 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
         {
             using (UiHost ui = new UiHost())
             {
-                ctlDeployment ctl = Open(ui, Package.NewCopy());
+                ctlDeployment ctl = ui.ShowDeployment(Package.NewCopy());
                 RichTextBox info = Field<RichTextBox>(ctl, "txtInfo");
                 ui.Run(() =>
                 {
@@ -170,7 +159,7 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
                     Field<TextBox>(ctl, "txtRootWebPort").Text = "18099";
                     Field<Button>(ctl, "btnTestWeb").PerformClick();
                 });
-                ui.WaitFor(() => Log(ui, ctl).Length == 2);
+                ui.WaitFor(() => ui.Log(ctl).Length == 2);
 
                 ui.Post(() =>
                 {
@@ -196,12 +185,12 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
                     RightClick(info);
                     Field<ToolStripMenuItem>(ctl, "toolStripMenuItem1").PerformClick();
                 });
-                Assert.Empty(Log(ui, ctl));
+                Assert.Empty(ui.Log(ctl));
 
                 // a message after 清除 is logged and linked to its fields again
                 ui.Run(() => Field<Button>(ctl, "btnTestRedis").PerformClick());
                 ui.WaitFor(() => info.Text.EndsWith("\n"));
-                Assert.StartsWith("信息：[Redis]测试通过", Log(ui, ctl).Single());
+                Assert.StartsWith("信息：[Redis]测试通过", ui.Log(ctl).Single());
             }
         }
 
@@ -212,7 +201,7 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
             string deployed = Package.NewCopy();
             using (UiHost ui = new UiHost())
             {
-                ctlDeployment ctl = Open(ui, package);
+                ctlDeployment ctl = ui.ShowDeployment(package);
                 ui.Run(() => Field<TextBox>(ctl, "txtIISDircetory").Text = deployed);
                 ui.Post(() => Field<ToolStripMenuItem>(ctl, "tsmiCacheManage").PerformClick());
                 frmSelectCache dialog = ui.WaitForForm<frmSelectCache>();
@@ -238,7 +227,7 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
             using (UiHost ui = new UiHost())
             {
                 redis.GetDatabase(1).StringSet("renlavik-tests", "1");
-                ctlDeployment ctl = Open(ui, Package.NewCopy());
+                ctlDeployment ctl = ui.ShowDeployment(Package.NewCopy());
                 ui.Post(() => Field<ToolStripMenuItem>(ctl, "tsmiClearCache").PerformClick());
                 Assert.Equal("清除缓存成功！", ui.WaitForMessage(1));
                 Assert.False(redis.GetDatabase(1).KeyExists("renlavik-tests"));

@@ -14,8 +14,7 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
         private static ctlDeployment Open(UiHost ui, string copy)
         {
             Package.StubsOnPath();
-            Package.StartToolIn(copy);
-            return ui.Show(() => new ctlDeployment("Deploy"));
+            return ui.ShowDeployment(copy);
         }
 
         private static void Click(UiHost ui, ctlDeployment ctl, string menuItem)

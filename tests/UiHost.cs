@@ -97,6 +97,19 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
             });
         }
 
+        /// <summary>Starts the tool from a folder inside the package copy and shows its deployment screen.</summary>
+        public ctlDeployment ShowDeployment(string copy, string type = "Deploy")
+        {
+            Package.StartToolIn(copy);
+            return Show(() => new ctlDeployment(type));
+        }
+
+        /// <summary>The non-empty lines of the deployment screen's 信息列表.</summary>
+        public string[] Log(ctlDeployment ctl)
+        {
+            return Run(() => Field<RichTextBox>(ctl, "txtInfo").Lines.Where(l => l.Length > 0).ToArray());
+        }
+
         /// <summary>Waits until the condition, checked on the UI thread, holds.</summary>
         public void WaitFor(Func<bool> condition, int seconds = 60)
         {
