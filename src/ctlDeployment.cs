@@ -203,7 +203,7 @@ namespace RENLAVIK.AutoDeploymentTool
         /// </summary>
         public CacheProviderType CheckCurrentCacheType(string webPath)
         {
-            var workflowWebConfig = webPath + @"\workflow\web.config";
+            var workflowWebConfig = webPath + @"\Workflow\web.config";
             CacheProviderType result = CacheProviderType.MemoryCache;
             if (File.Exists(workflowWebConfig))
             {
@@ -2064,8 +2064,8 @@ namespace RENLAVIK.AutoDeploymentTool
                     }
                     if (chkIdentity.Checked)
                     {
-                        SaveWorkflowWebConfig(iisPath + @"\Workflow\Web.config");
-                        SaveResourceWebConfig(iisPath + @"\Resource\Web.config");
+                        SaveWorkflowWebConfig(iisPath + @"\Workflow\web.config");
+                        SaveResourceWebConfig(iisPath + @"\Resource\web.config");
                     }
                     if (chkDatabaseConfig.Checked)
                     {

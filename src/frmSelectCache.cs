@@ -34,7 +34,7 @@ namespace RENLAVIK.AutoDeploymentTool
 
             // Only the workflow site's web.config is read to preselect the cache type; the other
             // sites are assumed to match it.
-            string configFilePath = webPath + @"\workflow\web.config";
+            string configFilePath = webPath + @"\Workflow\web.config";
             // Starts as MemoryCache so a unity section without an ICacheProvider registration, or
             // with an unrecognised mapTo, preselects the memory option.
             CacheProviderType cacheProviderType = CacheProviderType.MemoryCache;
@@ -375,7 +375,7 @@ namespace RENLAVIK.AutoDeploymentTool
     /// </summary>
     public class CatcheConfigPath
     {
-        public static readonly string workFlowWebConfigPath = @"\workflow\web.config";
+        public static readonly string workFlowWebConfigPath = @"\Workflow\web.config";
         public static readonly string systemManagerWebConfigPath = @"\SystemManager\web.config";
         public static readonly string serviceWebConfigPath = @"\Service\web.config";
         public static readonly string designerWebConfigPath = @"\Designer\web.config";

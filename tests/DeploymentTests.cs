@@ -68,6 +68,7 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
                     Field<TextBox>(ctl, "txtDomain").Text = "platform.example";
                     Field<RadioButton>(ctl, "rd_rs_yes").Checked = true;
                     Field<TextBox>(ctl, "txtResourceSimUsername").Text = "res";
+                    Field<TextBox>(ctl, "txtWorkflowSimUserName").Text = "flow";
                     Field<TextBox>(ctl, "txtWebDbConnStr").Text = connectionString;
                     Field<TextBox>(ctl, "txtWindowsServiceName").Text = "NewHost";
                     Field<TextBox>(ctl, "txtWindowsSSOServicePort").Text = "18093";
@@ -84,6 +85,7 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
                     Assert.Equal("18091", Text(ui, ctl, "txtRootWebPort"));
                     Assert.Equal("/Other.aspx", Text(ui, ctl, "txtLoginPage"));
                     Assert.Equal("res", Text(ui, ctl, "txtResourceSimUsername"));
+                    Assert.Equal("flow", Text(ui, ctl, "txtWorkflowSimUserName"));
                     Assert.Equal("NewHost", Text(ui, ctl, "txtWindowsServiceName"));
                     Assert.Equal("18093", Text(ui, ctl, "txtWindowsSSOServicePort"));
                     Assert.Equal("18094", Text(ui, ctl, "txtWindowsAttachmentServicePort"));
@@ -115,8 +117,6 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
             Edit(Path.Combine(previous, "Web", "Web.config"), s => s.Replace("/Login.aspx", "/Previous.aspx"));
             string target = Path.Combine(Path.GetTempPath(), "renlavik-tests", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(target);
-            // the second spelling the code names, as in the package (Mono does not fold case)
-            Package.Shell("ln", "-s", "Workflow", Path.Combine(target, "workflow"));
             using (UiHost ui = new UiHost())
             {
                 ctlDeployment ctl = ui.ShowDeployment(package);
@@ -130,8 +130,12 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
                 Assert.Equal("复制成功,加载部署站点目录的配置", ui.WaitForMessage(2));
                 ui.WaitFor(() => Field<TextBox>(ctl, "txtIISDircetory").Text == target);
                 Assert.Equal("/Login.aspx", Text(ui, ctl, "txtLoginPage"));
+                // the cache type is read from the copy's Workflow\web.config
+                Assert.Equal("127.0.0.1", Text(ui, ctl, "txtWebCacheServerIp"));
+                Assert.True(ui.Run(() => Field<TextBox>(ctl, "txtWebCacheServerIp").Enabled));
                 Assert.True(File.Exists(Path.Combine(target, "Web", "Web.config")));
                 Assert.True(File.Exists(Path.Combine(target, "ServiceHost", "V75", "Services", "Security", "RENLAVIK.Security.dll.config")));
+                // the same folders as the package, so no second workflow folder
                 Assert.Equal(Directory.GetDirectories(package).Select(Path.GetFileName).OrderBy(n => n),
                              Directory.GetDirectories(target).Select(Path.GetFileName).OrderBy(n => n));
                 Assert.Empty(ui.Log(ctl));
