@@ -11,6 +11,10 @@ rm -rf "$work"
 mkdir -p "$work"
 cp -a "$top/stubs/package" "$work/package"
 cp -a "$top/src/bin/Release/net48" "$work/package/AutoDeploymentTool"
+# nothing here runs a .bat file: the package's stand-in script takes the place of the tool's own
+for bat in Install.bat GrantAuthorityToWebSite.bat; do
+    install -m 755 "$work/package/ServiceHost/V75/installService.bat" "$work/package/AutoDeploymentTool/自动部署脚本/$bat"
+done
 cd "$work/package/AutoDeploymentTool"
 echo "working copy: $work/package"
 PATH="$top/stubs/bin:$PATH" MONO_IOMAP=all exec mono RENLAVIK.AutoDeploymentTool.exe

@@ -50,11 +50,17 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
             return root;
         }
 
-        /// <summary>Makes a tool folder inside the copy and starts the program from it.</summary>
+        /// <summary>
+        /// Makes a tool folder inside the copy, with the package's stand-in script in place of the
+        /// tool's .bat files (as start.sh lays it), and starts the program from it.
+        /// </summary>
         public static void StartToolIn(string copy)
         {
             string tool = Path.Combine(copy, "AutoDeploymentTool");
-            Directory.CreateDirectory(tool);
+            string scripts = Path.Combine(tool, "自动部署脚本");
+            Directory.CreateDirectory(scripts);
+            foreach (string bat in new[] { "Install.bat", "GrantAuthorityToWebSite.bat" })
+                File.Copy(Path.Combine(copy, "ServiceHost", "V75", "installService.bat"), Path.Combine(scripts, bat), true);
             Environment.CurrentDirectory = tool;
         }
 

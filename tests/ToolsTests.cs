@@ -114,6 +114,56 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
             }
         }
 
+        /// <summary>Sends the lines the stand-in for running a .bat prints into a new file.</summary>
+        private static string BatLog()
+        {
+            string log = Path.GetTempFileName();
+            Environment.SetEnvironmentVariable("BAT_LOG", log);
+            return log;
+        }
+
+        [Fact]
+        public void DeployRunsTheSiteServiceAndGrantScriptsInOrder()
+        {
+            string log = BatLog();
+            string copy = Package.NewCopy();
+            using (UiHost ui = new UiHost())
+            {
+                ctlDeployment ctl = Open(ui, copy);
+                ui.Run(() => Field<TextBox>(ctl, "txtWebSiteName").Text = "PlatformSite");
+                Click(ui, ctl, "tsmiDeploy");
+                frmSelectInstallItems items = ui.WaitForForm<frmSelectInstallItems>();
+                ui.Post(() => Field<Button>(items, "button1").PerformClick());
+                Assert.Equal("部署成功！", ui.WaitForMessage(1));
+                Assert.Equal(new[]
+                {
+                    "Install.bat PlatformSite " + copy + " 18081",
+                    "installService.bat RENLAVIKServiceHost",
+                    "GrantAuthorityToWebSite.bat " + copy + " Authenticated Users"
+                }, File.ReadAllLines(log));
+            }
+        }
+
+        [Fact]
+        public void GrantRunsTheScriptOncePerChosenUser()
+        {
+            string log = BatLog();
+            string copy = Package.NewCopy();
+            using (UiHost ui = new UiHost())
+            {
+                ctlDeployment ctl = Open(ui, copy);
+                Click(ui, ctl, "tsmiGrant");
+                frmSelectGrantUsers users = ui.WaitForForm<frmSelectGrantUsers>();
+                ui.Post(() => Field<Button>(users, "button1").PerformClick());
+                ui.WaitFor(() => File.ReadAllLines(log).Length == 2);
+                Assert.Equal(new[]
+                {
+                    "GrantAuthorityToWebSite.bat " + copy + " Everyone",
+                    "GrantAuthorityToWebSite.bat " + copy + " Authenticated Users"
+                }, File.ReadAllLines(log));
+            }
+        }
+
         [Fact]
         public void ResetIisBrowseAndHelpRunToTheirResult()
         {

@@ -1,5 +1,7 @@
-@echo off
-rem Installs and starts the platform service host as a Windows service.
-rem Argument: %1 service name
-sc create "%~1" binPath= "%~dp0RENLAVIK.ServiceHost.exe" start= auto
-sc start "%~1"
+#!/usr/bin/env bash
+# Stand-in for running a Windows batch file (cmd.exe, and the appcmd, sc and icacls the platform's
+# scripts call): laid in place of each .bat the tool runs (see README). Prints the name of the
+# script it stands for and the arguments it was given (and appends that line to $BAT_LOG when set).
+line="${0##*/} $*"
+echo "$line"
+[ -z "${BAT_LOG:-}" ] || echo "$line" >>"$BAT_LOG"
