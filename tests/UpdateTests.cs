@@ -12,12 +12,18 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
 {
     public class UpdateTests
     {
+        /// <summary>Makes the deployed copy's AutoUpdater.xml say 1.0.</summary>
+        private static void SetVersion10(string deployed)
+        {
+            string autoUpdater = Path.Combine(deployed, "VersionInfo", "AutoUpdater.xml");
+            File.WriteAllText(autoUpdater, File.ReadAllText(autoUpdater).Replace("No=\"1.1\" SvnNo=\"1100\"", "No=\"1.0\" SvnNo=\"1000\""));
+        }
+
         /// <summary>A deployed copy of the package at version 1.0, with the file 1.1 deletes.</summary>
         private static string Deployed10()
         {
             string deployed = Package.NewCopy();
-            string autoUpdater = Path.Combine(deployed, "VersionInfo", "AutoUpdater.xml");
-            File.WriteAllText(autoUpdater, File.ReadAllText(autoUpdater).Replace("No=\"1.1\" SvnNo=\"1100\"", "No=\"1.0\" SvnNo=\"1000\""));
+            SetVersion10(deployed);
             File.WriteAllText(Path.Combine(deployed, "Web", "Default.html"), "平台 1.0");
             File.WriteAllText(Path.Combine(deployed, "Web", "Obsolete.html"), "1.0");
             return deployed;
@@ -112,7 +118,7 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
                     Assert.Equal(Color.FromArgb(241, 196, 16).ToArgb(), remindColor.ToArgb());
 
                     // run again from 1.0: the script's Check skips the applied insert
-                    File.WriteAllText(Path.Combine(deployed, "VersionInfo", "AutoUpdater.xml"), File.ReadAllText(Path.Combine(deployed, "VersionInfo", "AutoUpdater.xml")).Replace("No=\"1.1\" SvnNo=\"1100\"", "No=\"1.0\" SvnNo=\"1000\""));
+                    SetVersion10(deployed);
                     ChooseDeployed(ui, ctl, deployed);
                     ui.Messages.Clear();
                     Upgrade(ui, ctl);
