@@ -20,8 +20,8 @@ public class CommonHelpers
     public static bool CopyFilesToTargetPath(string from, string to)
     {
 
-        // Any failure returns false, possibly after part of the tree is already copied; an empty
-        // target also ends here with false.
+        // Any failure, in this folder or in a subfolder, returns false, possibly after part of the
+        // tree is already copied; an empty target also ends here with false.
         try
         {
             if (!Directory.Exists(to))
@@ -33,7 +33,8 @@ public class CommonHelpers
 
             // Subfolders are copied recursively before the files of this folder.
             foreach (string sub in Directory.GetDirectories(from))
-                CopyFilesToTargetPath(sub + '\\', to + Path.GetFileName(sub) + '\\');
+                if (!CopyFilesToTargetPath(sub + '\\', to + Path.GetFileName(sub) + '\\'))
+                    return false;
 
             // Existing files with the same name are overwritten.
             foreach (string file in Directory.GetFiles(from))

@@ -41,9 +41,16 @@ namespace RENLAVIK.AutoDeploymentTool
                 channelFactory = new ChannelFactory<T>(_serviceEndpoint);
             }
 
-            // Each call builds a new factory and a single channel, which is closed or aborted
+            // Each call builds a new factory and a single channel; both are closed or aborted
             // before returning.
-            return channelFactory.OpenConnector<T, R>(client => func(client));
+            try
+            {
+                return channelFactory.OpenConnector<T, R>(client => func(client));
+            }
+            finally
+            {
+                CloseFactory(channelFactory);
+            }
         }
 
         /// <summary>
@@ -67,7 +74,25 @@ namespace RENLAVIK.AutoDeploymentTool
                 channelFactory = new ChannelFactory<T2>(_serviceEndpoint);
             }
 
-            channelFactory.OpenConnector<T2>(client => action(client));
+            try
+            {
+                channelFactory.OpenConnector<T2>(client => action(client));
+            }
+            finally
+            {
+                CloseFactory(channelFactory);
+            }
+        }
+
+        /// <summary>
+        /// A faulted factory cannot be closed gracefully, so it is aborted instead.
+        /// </summary>
+        private static void CloseFactory(ChannelFactory channelFactory)
+        {
+            if (channelFactory.State == CommunicationState.Faulted)
+                channelFactory.Abort();
+            else
+                channelFactory.Close();
         }
     }
 }

@@ -975,6 +975,7 @@ namespace RENLAVIK.AutoDeploymentTool
                 // Connect throws when no server answers within its timeout, and that is what marks
                 // the test failed.
                 ConnectionMultiplexer testConn = ConnectionMultiplexer.Connect(strConnection);
+                testConn.Dispose();
                 SetControlColor(RemindType.Success, txtWebCacheServerPort, txtWebCacheServerDefaultDb, btnTestRedis);
                 RichTextBoxAppendText("信息：[Redis]测试通过！", GreenColor, RemindType.Success, txtWebCacheServerPort, txtWebCacheServerDefaultDb, btnTestRedis);
             }
@@ -1223,10 +1224,9 @@ namespace RENLAVIK.AutoDeploymentTool
             var siteName = txtWebSiteName.Text;
 
             var windowsServiceHostName = txtWindowsServiceName.Text;
-            // This is a substring test on each full subdirectory path. Any subdirectory whose path
-            // contains "Web" after the first character counts as proof that the deployment files
-            // were copied.
-            if (!Directory.Exists(iisDir) || Directory.GetDirectories(iisDir).Where(t => t.IndexOf("Web") > 0).Count() == 0)
+            // This is a substring test on each subdirectory's own name. Any subdirectory whose name
+            // contains "Web" counts as proof that the deployment files were copied.
+            if (!Directory.Exists(iisDir) || Directory.GetDirectories(iisDir).Where(t => Path.GetFileName(t).IndexOf("Web") >= 0).Count() == 0)
             {
                 MessageBox.Show("部署站点目录不存在部署文件，请先执行复制部署文件到部署站点目录,再执行部署");
                 return;
@@ -1235,6 +1235,8 @@ namespace RENLAVIK.AutoDeploymentTool
             gpProgress.Show();
             Thread thread = new Thread(() =>
              {
+                 // False once a script is skipped for its arguments; the final message says so.
+                 bool succeeded = true;
                  //部署站点
                  if (installItems.Contains("web"))
                  {
@@ -1245,10 +1247,11 @@ namespace RENLAVIK.AutoDeploymentTool
                      {
                          SetStatus("开始部署站点***********************");
                          var installBatFile = Path.Combine(Environment.CurrentDirectory, "自动部署脚本\\Install.bat");
-                         // The three values are passed as space-separated arguments.
+                         // The three values are passed as space-separated arguments, the folder
+                         // quoted so a space in it stays inside one argument.
                          // txtWebSiteName and txtRootWebPort reject typed spaces through
                          // txtNoSpace_KeyPress, so each of them stays a single argument.
-                         ExecuteBat(installBatFile, siteName + " " + iisDir + " " + webPort);
+                         succeeded &= ExecuteBat(installBatFile, siteName + " \"" + iisDir + "\" " + webPort);
                          SetStatus("部署站点已完成===========================");
                      }
                      else
@@ -1272,7 +1275,7 @@ namespace RENLAVIK.AutoDeploymentTool
                      // The service install script is taken from the deployment folder. The site
                      // install and grant scripts come from the tool's own working directory.
                      var installServiceBatFile = Path.Combine(iisDir, "ServiceHost\\V75\\installService.bat");
-                     ExecuteBat(installServiceBatFile, windowsServiceHostName);
+                     succeeded &= ExecuteBat(installServiceBatFile, windowsServiceHostName);
                      SetStatus("部署单点登录、附件服务已完成===========================");
                  }
 
@@ -1295,7 +1298,7 @@ namespace RENLAVIK.AutoDeploymentTool
 
                  // This message box is shown from the worker thread. The progress panel is hidden
                  // only after the user closes it.
-                 MessageBox.Show("部署成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                 MessageBox.Show(succeeded ? "部署成功！" : "部署失败：参数包含非法字符，已取消执行", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                  this.BeginInvoke(new MethodInvoker(() =>
                  {
                      gpProgress.Hide();
@@ -1360,9 +1363,9 @@ namespace RENLAVIK.AutoDeploymentTool
             grantUsers.ForEach((user) =>
             {
                 SetStatus("开始对目录:" + grantPath + "授权给" + user + "用户完全控制权限************");
-                // The path and the quoted user name are passed as arguments. The quotes keep
-                // "Authenticated Users" as one argument.
-                ExecuteBat(grantAuthorityToWebSiteBatPath, grantPath + " \"" + user + "\"");
+                // The quoted path and the quoted user name are passed as arguments. The quotes
+                // keep a folder with a space and "Authenticated Users" as one argument each.
+                ExecuteBat(grantAuthorityToWebSiteBatPath, "\"" + grantPath + "\" \"" + user + "\"");
                 SetStatus("授权给" + user + "用户权限完成***********************");
             }
                 );
@@ -1372,15 +1375,15 @@ namespace RENLAVIK.AutoDeploymentTool
         /// </summary>
         /// <param name="batFilePath"></param>
         /// <param name="arguments"></param>
-        private void ExecuteBat(string batFilePath, string arguments = "")
+        private bool ExecuteBat(string batFilePath, string arguments = "")
         {
             // The .bat file is run by cmd. These characters would let an argument chain or
-            // redirect commands, so the call is skipped and only a log line is written. No
-            // exception reaches the caller.
+            // redirect commands, so the call is skipped, a log line is written and false is
+            // returned. No exception reaches the caller.
             if (arguments != null && arguments.IndexOfAny(new[] { '&', '|', '<', '>', '^' }) >= 0)
             {
                 RENLAVIK.Utility.Logger.LoggerManager.Info("=============" + batFilePath + " 参数包含非法字符，已取消执行  ==============");
-                return;
+                return false;
             }
             ProcessStartInfo psi = new ProcessStartInfo()
             {
@@ -1399,6 +1402,7 @@ namespace RENLAVIK.AutoDeploymentTool
             // IIS is reset.
             process.WaitForExit();
             RENLAVIK.Utility.Logger.LoggerManager.Info("=============" + batFilePath + " End  ==============");
+            return true;
         }
 
 
@@ -1766,6 +1770,7 @@ namespace RENLAVIK.AutoDeploymentTool
                 // GetResponse throws on connection errors and on 4xx/5xx replies, so only a
                 // success status reaches the success branch.
                 HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                response.Close();
                 SetControlColor(RemindType.Success, txtCodeResourceUrl, btnTestResource);
                 RichTextBoxAppendText("信息：资源站点测试成功！", GreenColor, RemindType.Success, txtCodeResourceUrl, btnTestResource);
             }
@@ -1819,26 +1824,34 @@ namespace RENLAVIK.AutoDeploymentTool
                         var filecopyTask = Task.Run(() =>
                         {
 
+                            var copied = true;
                             var dirs = Directory.GetDirectories(rootDir);
                             // Each top-level subfolder is copied in parallel into a folder with
                             // the same name under the target. Files lying directly in the root are
-                            // not enumerated.
+                            // not enumerated. Any folder that fails makes the whole copy fail.
                             Parallel.ForEach(dirs, (dir) =>
                             {
                                 //遍历所有Web，直接目录
                                 var webDirname = Path.GetFileName(dir);
-                                CommonHelpers.CopyFilesToTargetPath(dir, iisPath + "\\" + webDirname);
+                                if (!CommonHelpers.CopyFilesToTargetPath(dir, iisPath + "\\" + webDirname))
+                                    copied = false;
                             });
+                            return copied;
                         }).ContinueWith((t) =>
                         {
                             SetStatus("结束复制部署需要的文件至部署站点目录***********************");
                             this.BeginInvoke(new MethodInvoker(() =>
                             {
 
-                                MessageBox.Show("复制成功,加载部署站点目录的配置");
+                                // An incomplete copy is neither chosen nor loaded.
+                                var copied = !t.IsFaulted && t.Result;
+                                MessageBox.Show(copied ? "复制成功,加载部署站点目录的配置" : "复制失败,部署站点目录的文件不完整");
                                 this.gpProgress.Hide();                                                                      //关闭遮罩
-                                txtIISDircetory.Text = iisPath;
-                                LoadConfig(iisPath);
+                                if (copied)
+                                {
+                                    txtIISDircetory.Text = iisPath;
+                                    LoadConfig(iisPath);
+                                }
 
                                 tsmiSaveAll.Enabled = true;
                                 tsmiDeploy.Enabled = true;
@@ -1950,6 +1963,7 @@ namespace RENLAVIK.AutoDeploymentTool
                     var filecopyTask = Task.Run(() =>
                     {
 
+                        var copied = true;
                         var dirs = Directory.GetDirectories(currentPath);
                         // The same parallel per-subfolder copy as btnSelectIISDidtory_Click, with
                         // currentPath as the source.
@@ -1957,8 +1971,10 @@ namespace RENLAVIK.AutoDeploymentTool
                         {
                             //遍历所有Web，直接目录
                             var webDirname = Path.GetFileName(dir);
-                            CommonHelpers.CopyFilesToTargetPath(dir, iisPath + "\\" + webDirname);
+                            if (!CommonHelpers.CopyFilesToTargetPath(dir, iisPath + "\\" + webDirname))
+                                copied = false;
                         });
+                        return copied;
                     }).ContinueWith((t) =>
                     {
                         SetStatus("结束复制部署需要的文件至部署站点目录***********************");
@@ -1966,9 +1982,11 @@ namespace RENLAVIK.AutoDeploymentTool
                         {
 
 
-                            MessageBox.Show("复制成功,加载部署站点目录的配置");
+                            var copied = !t.IsFaulted && t.Result;
+                            MessageBox.Show(copied ? "复制成功,加载部署站点目录的配置" : "复制失败,部署站点目录的文件不完整");
                             this.gpProgress.Hide();                                                                      //关闭遮罩
-                            LoadConfig(iisPath);
+                            if (copied)
+                                LoadConfig(iisPath);
 
                             txtIISDircetory.Text = iisPath;
                             tsmiSaveAll.Enabled = true;

@@ -143,6 +143,25 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
             }
         }
 
+        [Fact]
+        public void SelectInDeployModeReportsAFailedCopyAndKeepsTheFolder()
+        {
+            string package = Package.NewCopy();
+            string target = Path.Combine(Path.GetTempPath(), "renlavik-tests", Guid.NewGuid().ToString("N"));
+            // a file in the place of a folder deep inside the package: that folder cannot be copied
+            Directory.CreateDirectory(Path.Combine(target, "ServiceHost", "V75"));
+            File.WriteAllText(Path.Combine(target, "ServiceHost", "V75", "Services"), "");
+            using (UiHost ui = new UiHost())
+            {
+                ctlDeployment ctl = ui.ShowDeployment(package);
+                ui.Run(() => Field<FolderBrowserDialog>(ctl, "folderBrowserDialog1").SelectedPath = target);
+                ui.Post(() => Field<Button>(ctl, "btnSelectIISDictory").PerformClick());
+                Assert.Equal("是否把当前目录的部署文件复制至此选择的目录", ui.WaitForMessage(1));
+                Assert.Equal("复制失败,部署站点目录的文件不完整", ui.WaitForMessage(2));
+                Assert.Equal(package, Text(ui, ctl, "txtIISDircetory"));
+            }
+        }
+
         /// <summary>The context-menu message a right-click sends, which opens the control's menu.</summary>
         private static void RightClick(Control control)
         {

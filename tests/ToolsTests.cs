@@ -126,7 +126,10 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
         public void DeployRunsTheSiteServiceAndGrantScriptsInOrder()
         {
             string log = BatLog();
-            string copy = Package.NewCopy();
+            // a folder with a space stays one argument
+            string package = Package.NewCopy();
+            string copy = package + " site";
+            Directory.Move(package, copy);
             using (UiHost ui = new UiHost())
             {
                 ctlDeployment ctl = Open(ui, copy);
@@ -137,9 +140,9 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
                 Assert.Equal("部署成功！", ui.WaitForMessage(1));
                 Assert.Equal(new[]
                 {
-                    "Install.bat PlatformSite " + copy + " 18081",
-                    "installService.bat RENLAVIKServiceHost",
-                    "GrantAuthorityToWebSite.bat " + copy + " Authenticated Users"
+                    "Install.bat \"PlatformSite\" \"" + copy + "\" \"18081\"",
+                    "installService.bat \"RENLAVIKServiceHost\"",
+                    "GrantAuthorityToWebSite.bat \"" + copy + "\" \"Authenticated Users\""
                 }, File.ReadAllLines(log));
             }
         }
@@ -158,8 +161,8 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
                 ui.WaitFor(() => File.ReadAllLines(log).Length == 2);
                 Assert.Equal(new[]
                 {
-                    "GrantAuthorityToWebSite.bat " + copy + " Everyone",
-                    "GrantAuthorityToWebSite.bat " + copy + " Authenticated Users"
+                    "GrantAuthorityToWebSite.bat \"" + copy + "\" \"Everyone\"",
+                    "GrantAuthorityToWebSite.bat \"" + copy + "\" \"Authenticated Users\""
                 }, File.ReadAllLines(log));
             }
         }
