@@ -221,9 +221,9 @@ namespace RENLAVIK.AutoDeploymentTool
         }
 
         /// <summary>
-        /// Copies recursively and overwrites existing files. Any exception is logged and turned
-        /// into false, so a partial copy can be left behind. The backup call in UpdateFile ignores
-        /// this result.
+        /// Copies recursively and overwrites existing files. Any exception, in this folder or in a
+        /// subfolder, is logged and turned into false, so a partial copy can be left behind. A
+        /// failed backup in UpdateFile stops the update.
         /// </summary>
         private bool CopyFolder(string from, string to)
         {
@@ -237,7 +237,8 @@ namespace RENLAVIK.AutoDeploymentTool
                     to += @"\";
 
                 foreach (string sub in System.IO.Directory.GetDirectories(from))
-                    CopyFolder(sub + @"\", to + System.IO.Path.GetFileName(sub) + @"\");
+                    if (!CopyFolder(sub + @"\", to + System.IO.Path.GetFileName(sub) + @"\"))
+                        return false;
 
                 // 文件
                 foreach (string file in System.IO.Directory.GetFiles(from))
@@ -289,7 +290,11 @@ namespace RENLAVIK.AutoDeploymentTool
                     // bak, so earlier backups are kept.
                     string updateBackupDir = pathHigherLevel + "\\bak\\" + DateTime.Now.ToString("yyyyMMddHHmmss");
                     WriteUpdateLog(string.Format("先将部署目录\"{0}\"下的文件复制到备份目录：\"{1}\"中......", DeployDir, updateBackupDir));
-                    CopyFolder(DeployDir, updateBackupDir);
+                    if (!CopyFolder(DeployDir, updateBackupDir))
+                    {
+                        IsError = true;
+                        return;
+                    }
                 }
 
                 //找到ChangedFiles中被删除掉的文件，把部署目录中的文件也删除
@@ -470,7 +475,9 @@ namespace RENLAVIK.AutoDeploymentTool
 
         private void RefreshUI()
         {
-            this.BeginInvoke(new MethodInvoker(() =>
+            // Invoke waits until the UI thread has rebuilt VersionXmlNodes, so the worker never
+            // reads the dictionary while it is being cleared and filled again.
+            this.Invoke(new MethodInvoker(() =>
             {
                 BindDeploy();
             }));
@@ -608,9 +615,9 @@ namespace RENLAVIK.AutoDeploymentTool
                     Version selectVersionInfo = new Version(cbxUpdateVersion.SelectedItem.ToString());
                     var versionNos = VersionXmlNodes.Keys.ToList();
                     // Runs on a worker thread so the UI stays responsive. Every UI change from
-                    // here goes through BeginInvoke in WriteUpdateLog, UIEnable and RefreshUI. The
-                    // key list is copied before the thread starts because RefreshUI rebuilds
-                    // VersionXmlNodes while steps are still queued.
+                    // here goes through BeginInvoke in WriteUpdateLog and UIEnable, and Invoke in
+                    // RefreshUI. The key list is copied before the thread starts because RefreshUI
+                    // rebuilds VersionXmlNodes between the steps.
                     Thread th = new Thread(() =>
                     {
                         // Reset inside the thread so a failure from an earlier run does not block
@@ -638,9 +645,9 @@ namespace RENLAVIK.AutoDeploymentTool
                             UpdateConfig(currentVersionNo);
                             UpdateAutoUpdaterXml(currentVersionNo);
                             // Re-reads the deployed version number and rebuilds the combo box and
-                            // VersionXmlNodes on the UI thread. The worker already holds its own
-                            // key list, and the dictionary entries it reads are re-added with the
-                            // same ToNo keys.
+                            // VersionXmlNodes on the UI thread, and waits for it. The worker already
+                            // holds its own key list, and the dictionary entries it reads are
+                            // re-added with the same ToNo keys.
                             RefreshUI();
                         }
                         UIEnable(true);

@@ -134,6 +134,31 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
         }
 
         [Fact]
+        public void AFileThatCannotBeReplacedStopsTheUpgradeAndKeepsTheVersion()
+        {
+            Package.AroundTool();
+            string deployed = Deployed10();
+            // the deployed Web\Default.html is locked: the package's new one cannot be copied over it
+            string locked = Path.Combine(deployed, "Web", "Default.html");
+            Package.Shell("chattr", "+i", locked);
+            try
+            {
+                using (UiHost ui = new UiHost())
+                {
+                    ctlUpdate ctl = ui.Show(() => new ctlUpdate());
+                    ChooseDeployed(ui, ctl, deployed);
+                    Upgrade(ui, ctl);
+                    Assert.DoesNotContain("成功更新文件", ui.Run(() => Field<RichTextBox>(ctl, "rtxUpdateLog").Text));
+                    Assert.Equal("1.0", DeployedVersion(deployed));
+                }
+            }
+            finally
+            {
+                Package.Shell("chattr", "-i", locked);
+            }
+        }
+
+        [Fact]
         public void ABrokenScriptStopsTheLaterStepsAndKeepsTheVersion()
         {
             string package = Package.AroundTool();
