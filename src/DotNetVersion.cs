@@ -65,15 +65,19 @@ namespace RENLAVIK.AutoDeploymentTool
                         // A key carrying its own Version is not searched further; otherwise its
                         // subkeys give the versions.
                         if (name != "")
+                        {
+                            versionKey.Close();
                             continue;
+                        }
+                        string parentSp = sp;
                         foreach (string versionTypeName in versionKey.GetSubKeyNames())
                         {
                             RegistryKey vsubkey = versionKey.OpenSubKey(versionTypeName);
                             name = (string)vsubkey.GetValue("Version", "");
-                            // When the subkey has no Version, sp keeps the parent key's value.
-                            if (name != "")
-                                sp = vsubkey.GetValue("SP", "").ToString();
+                            // When the subkey has no Version, sp is the parent key's value.
+                            sp = name != "" ? vsubkey.GetValue("SP", "").ToString() : parentSp;
                             install = vsubkey.GetValue("Install", "").ToString();
+                            vsubkey.Close();
                             if (install == "")
                                 versionlist.Add(new DotNetVersion { Name = versionKeyName, FullName = name });
                             else
@@ -90,6 +94,7 @@ namespace RENLAVIK.AutoDeploymentTool
                                 }
                             }
                         }
+                        versionKey.Close();
                     }
                 }
                 return versionlist;

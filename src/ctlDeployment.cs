@@ -435,7 +435,8 @@ namespace RENLAVIK.AutoDeploymentTool
                     string[] ipAndPortStr = redisConnStrValue.Split(',')[0].Split(':');
                     txtSSOCacheServerIp.Text = ipAndPortStr[0];
                     txtSSOCacheServerPort.Text = ipAndPortStr.Length == 2 ? ipAndPortStr[1] : "6379";
-                    txtSSOCacheServerDefaultDb.Text = redisConnStrValue.Split(',')[1].Split('=')[1];
+                    var defaultDb = redisConnStrValue.Split(',').FirstOrDefault(t => t.StartsWith("defaultDatabase="));
+                    txtSSOCacheServerDefaultDb.Text = defaultDb == null ? "0" : defaultDb.Split('=')[1];
                     txtSSOCacheServerIp.Enabled = true;
                     txtSSOCacheServerPort.Enabled = true;
                     txtSSOCacheServerDefaultDb.Enabled = true;
@@ -614,7 +615,8 @@ namespace RENLAVIK.AutoDeploymentTool
                 string[] ipAndPortStr = redisConnStrValue.Split(',')[0].Split(':');
                 txtWebCacheServerIp.Text = ipAndPortStr[0];
                 txtWebCacheServerPort.Text = ipAndPortStr.Length == 2 ? ipAndPortStr[1] : "6379";
-                txtWebCacheServerDefaultDb.Text = redisConnStrValue.Split(',')[1].Split('=')[1];
+                var defaultDb = redisConnStrValue.Split(',').FirstOrDefault(t => t.StartsWith("defaultDatabase="));
+                txtWebCacheServerDefaultDb.Text = defaultDb == null ? "0" : defaultDb.Split('=')[1];
             }
         }
 

@@ -115,9 +115,9 @@ namespace RENLAVIK.AutoDeploymentTool
             string output = p.StandardOutput.ReadToEnd();
             p.WaitForExit();
             p.Close();
-            // Installed means the captured standard output mentions oci.dll anywhere; standard
-            // error is never read.
-            bool flag = output.Contains("oci.dll");
+            // Installed means a line of the captured standard output ends in oci.dll, as the paths
+            // where prints do; the command cmd echoes ends in "&exit". Standard error is never read.
+            bool flag = output.Split('\n').Any(l => l.Trim().EndsWith("oci.dll"));
             SetStatus(flag, lbODACStatus);
         }
 
@@ -127,14 +127,13 @@ namespace RENLAVIK.AutoDeploymentTool
         private void WCFConditionTest()
         {
             bool flag = false;
-            Version WCFVersion = new Version("3.5.30729.5420");
+            Version WCFVersion = new Version("3.5");
             IList<DotNetVersion> list = DotNetVersion.GetVersionListFromRegistry();
             foreach (DotNetVersion dotNetVersion in list)
             {
                 Version version = new Version(dotNetVersion.FullName);
-                // Exact match only: any other 3.5 build, or any higher version, reports not
-                // installed.
-                if (version.CompareTo(WCFVersion) == 0)
+                // Any 3.5 build, or any higher version, reports installed.
+                if (version.CompareTo(WCFVersion) >= 0)
                 {
                     flag = true;
                     break;

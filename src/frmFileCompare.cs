@@ -16,6 +16,7 @@ namespace RENLAVIK.AutoDeploymentTool
     {
         private string CurrentPath = string.Empty;
         private string ComparePath = string.Empty;
+        private Thread compareThread;
 
         /// <summary>
         /// 文件比对窗口
@@ -88,12 +89,19 @@ namespace RENLAVIK.AutoDeploymentTool
         private void WriteRichTextBox(string content, RichTextBox rtx)
         {
             // Called from the worker thread; BeginInvoke marshals the append onto the UI thread
-            // without waiting.
-            this.BeginInvoke(new MethodInvoker(() =>
+            // without waiting. Once the form is closed there is nothing to write to, and the
+            // output is dropped.
+            try
             {
-                rtx.AppendText(content);
-                rtx.AppendText("\r\n");
-            }));
+                this.BeginInvoke(new MethodInvoker(() =>
+                {
+                    rtx.AppendText(content);
+                    rtx.AppendText("\r\n");
+                }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         /// <summary>
@@ -139,10 +147,14 @@ namespace RENLAVIK.AutoDeploymentTool
                 }
                 catch
                 {
+                    // A file that cannot be read on either side is listed too, not taken as
+                    // unchanged.
+                    WriteRichTextBox(relativePath + "（无法读取）", this.rtxDifference);
+                    fileCount++;
                 }
             }
-            // The count covers only files that hashed differently; files that failed to open or
-            // read are silently left out.
+            // The count covers the files that hashed differently and those that could not be
+            // read.
             WriteRichTextBox(string.Format("（共{0}个文件......）", fileCount), this.rtxDifference);
         }
 
@@ -177,6 +189,10 @@ namespace RENLAVIK.AutoDeploymentTool
         /// <param name="e"></param>
         private void btnCompare_Click(object sender, EventArgs e)
         {
+            // One comparison at a time: a click while one runs is ignored, so the running thread
+            // keeps its compare path and the boxes it writes to.
+            if (compareThread != null && compareThread.IsAlive)
+                return;
             if (string.IsNullOrEmpty(txtDeployDir.Text) || !File.Exists(txtDeployDir.Text + "\\Web\\Web.config"))
             {
                 MessageBox.Show("请正确选择平台部署站点所在目录！");
@@ -197,6 +213,12 @@ namespace RENLAVIK.AutoDeploymentTool
                 List<string> currentFileList = GetFliePathList(this.CurrentPath);
                 //获取比对文件列表
                 List<string> compareFileList = GetFliePathList(this.ComparePath);
+                // A root folder that cannot be listed gives no list, and the comparison stops.
+                if (currentFileList == null || compareFileList == null)
+                {
+                    WriteRichTextBox("无法读取目录的文件列表，比对已停止", this.rtxDifference);
+                    return;
+                }
                 //剔除根目录
                 RemoveRootPath(currentFileList, this.CurrentPath);
                 RemoveRootPath(compareFileList, this.ComparePath);
@@ -209,6 +231,7 @@ namespace RENLAVIK.AutoDeploymentTool
                 List<string> differenceFileList = currentFileList.Where(x => compareFileList.Contains(x)).ToList();
                 this.WriteFileCompareList(differenceFileList);
             });
+            compareThread = thread;
             thread.Start();
         }
     }

@@ -122,9 +122,10 @@ namespace RENLAVIK.AutoDeploymentTool
                 this.txtWebCacheServerIp.Text = ipAndport[0];
                 // Without a ":port" part the port falls back to 6379.
                 this.txtWebCacheServerPort.Text = ipAndport.Length == 2 ? ipAndport[1] : "6379";
-                // Takes the second comma-separated item as the database setting whatever its key;
-                // a string with a single item throws IndexOutOfRangeException here.
-                this.txtWebCacheServerDefaultDb.Text = redisConnStr.Split(',')[1].Split('=')[1];
+                // Takes the defaultDatabase item as the database setting; without one the database
+                // is 0, as for the Redis client.
+                var defaultDb = redisConnStr.Split(',').FirstOrDefault(t => t.StartsWith("defaultDatabase="));
+                this.txtWebCacheServerDefaultDb.Text = defaultDb == null ? "0" : defaultDb.Split('=')[1];
             }
         }
         /// <summary>
@@ -216,10 +217,12 @@ namespace RENLAVIK.AutoDeploymentTool
                 var webRedisConnectionStringNodes = appSettingNode.Descendants("add").Where(t => t.Attribute("key").Value == "Redis.ConnectionString");
                 if (webRedisConnectionStringNodes.Count() > 0)
                 {
-                    // Removes the node just before the connection string as well, taking out the
-                    // explanatory comment added beside it on an earlier save; whatever node sits
-                    // there is removed.
-                    webRedisConnectionStringNodes.FirstOrDefault().PreviousNode.Remove();
+                    // Removes the comment just before the connection string as well, the
+                    // explanatory comment added beside it on an earlier save; any other node
+                    // there stays.
+                    var previousNode = webRedisConnectionStringNodes.FirstOrDefault().PreviousNode;
+                    if (previousNode is XComment)
+                        previousNode.Remove();
                     // Only the first matching connection string is removed, while every
                     // CacheProviderName entry is removed below.
                     webRedisConnectionStringNodes.FirstOrDefault().Remove();

@@ -222,13 +222,19 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
         {
             string package = Package.NewCopy();
             string deployed = Package.NewCopy();
+            // a Redis connection string of host and port alone, with no comment before it
+            string settings = "<appSettings><add key=\"Session.Timeout\" value=\"20\" /><add key=\"Redis.ConnectionString\" value=\"127.0.0.1:16379\" /></appSettings>";
+            foreach (string copy in new[] { package, deployed })
+                File.WriteAllText(Path.Combine(copy, "Web", "platform.appsetting.config"), settings);
             using (UiHost ui = new UiHost())
             {
                 ctlDeployment ctl = ui.ShowDeployment(package);
+                Assert.Equal("0", Text(ui, ctl, "txtWebCacheServerDefaultDb"));
                 ui.Run(() => Field<TextBox>(ctl, "txtIISDircetory").Text = deployed);
                 ui.Post(() => Field<ToolStripMenuItem>(ctl, "tsmiCacheManage").PerformClick());
                 frmSelectCache dialog = ui.WaitForForm<frmSelectCache>();
                 ui.Run(() => Assert.True(Field<RadioButton>(dialog, "rd_Redis").Checked));
+                Assert.Equal("0", ui.Run(() => Field<TextBox>(dialog, "txtWebCacheServerDefaultDb").Text));
                 ui.Post(() =>
                 {
                     Field<RadioButton>(dialog, "rdMemoryCache").Checked = true;
@@ -239,6 +245,7 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
                 Assert.False(ui.Run(() => Field<TextBox>(ctl, "txtWebCacheServerIp").Enabled));
                 Assert.Contains("Caching.Impl.MemoryCacheProvider", File.ReadAllText(Path.Combine(deployed, "Workflow", "web.config")));
                 Assert.Contains("\"MemoryCacheProvider\"", File.ReadAllText(Path.Combine(deployed, "Web", "platform.appsetting.config")));
+                Assert.Contains("Session.Timeout", File.ReadAllText(Path.Combine(deployed, "Web", "platform.appsetting.config")));
                 Assert.Contains("Caching.Impl.RedisCacheProvider", File.ReadAllText(Path.Combine(package, "Workflow", "web.config")));
             }
         }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -47,6 +48,9 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
                 ui.WaitFor(() => Field<Label>(condition, "lbComputer").Text.Contains("计算机名：" + Environment.MachineName));
 
                 File.Delete(oci);
+                // another 3.5 build also has WCF
+                using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\v3.5"))
+                    key.SetValue("Version", "3.5.30729.4926");
                 string[] statuses = { "lbNetStatus", "lbODACStatus", "lbWCFStatus" };
                 ui.Run(() => Array.ForEach(statuses, s => Field<Label>(condition, s).Text = ""));
                 // the designer hides the button (Visible = false), so its click is raised directly
@@ -85,6 +89,17 @@ namespace RENLAVIK.AutoDeploymentTool.Tests
                 Assert.Contains("（共1个文件......）", removed);
                 Assert.Contains("index.html", changed);
                 Assert.Contains("（共1个文件......）", changed);
+
+                // a second click while a comparison runs is ignored
+                Button btnCompare = Field<Button>(compare, "btnCompare");
+                ui.Run(() =>
+                {
+                    btnCompare.PerformClick();
+                    btnCompare.PerformClick();
+                });
+                ui.WaitFor(() => Field<RichTextBox>(compare, "rtxDifference").Text.Contains("（共"));
+                Thread.Sleep(1000);
+                Assert.Equal(changed, ui.Run(() => Field<RichTextBox>(compare, "rtxDifference").Text));
                 ui.Run(() => compare.Close());
             }
         }
