@@ -1587,7 +1587,7 @@ namespace RENLAVIK.AutoDeploymentTool
             this.ForeColor = System.Drawing.Color.Gainsboro;
             this.Name = "ctlDeployment";
             this.Size = new System.Drawing.Size(1332, 820);
-            this.Load += new System.EventHandler(this.frmMain_Load);
+            this.Load += new System.EventHandler(this.ctlDeployment_Load);
             this.groupBox7.ResumeLayout(false);
             this.contextMenuStrip1.ResumeLayout(false);
             this.groupBox3.ResumeLayout(false);

@@ -34,8 +34,9 @@ namespace RENLAVIK.AutoDeploymentTool
     public partial class ctlDeployment : UserControl
     {
         /// <summary>
-        /// This stays false during the first load from frmMain_Load, so a missing file or failed
-        /// query at startup shows no message box. frmMain_Load sets it to true afterwards.
+        /// This stays false during the first load from ctlDeployment_Load, so a missing file or
+        /// failed query at startup shows no message box. ctlDeployment_Load sets it to true
+        /// afterwards.
         /// </summary>
         private bool isLoad = false;
         public event EventHandler BackClick;
@@ -51,7 +52,7 @@ namespace RENLAVIK.AutoDeploymentTool
         {
             managerType = type;
             InitializeComponent();
-            newfrm = new frmSelectInstallItems();
+            installItemsFrm = new frmSelectInstallItems();
             grantUsersFrm = new frmSelectGrantUsers();
             InitControlEnable();
         }
@@ -1329,12 +1330,12 @@ namespace RENLAVIK.AutoDeploymentTool
             try
             {
                 List<WebSite> webSites = new List<WebSite>();
-                DirectoryEntry ftpSite = new DirectoryEntry(@"IIS://" + serverIp + "/w3svc");
+                DirectoryEntry w3svc = new DirectoryEntry(@"IIS://" + serverIp + "/w3svc");
                 List<string> siteNames = new List<string>();
 
                 // ServerComment holds the site name shown in IIS. Any failure returns null, and
                 // CheckExistIISWebSite treats null as "no such site".
-                foreach (DirectoryEntry child in ftpSite.Children)
+                foreach (DirectoryEntry child in w3svc.Children)
                 {
                     if (child.SchemaClassName == "IIsWebServer")
                     {
@@ -1443,7 +1444,7 @@ namespace RENLAVIK.AutoDeploymentTool
                 // The address must contain that segment or Substring throws.
                 ssoEndPoint.SetAttributeValue("address", "net.tcp://" + txtWebSSOServiceIp.Text + ":" + txtWebSSOServicePort.Text + ssoEndPoint.Attribute("address").Value.Substring(ssoEndPoint.Attribute("address").Value.IndexOf(@"/RENLAVIK.Security/", StringComparison.OrdinalIgnoreCase)));
 
-                XElement ssoEndPoint1 = endpoints.First(t => t.Attribute("binding").Value == "netTcpBinding" && t.Attribute("name").Value.Equals("NetTcpBinding_IAuthenticationService", StringComparison.OrdinalIgnoreCase)); ssoEndPoint1.SetAttributeValue("address", "net.tcp://" + txtWebSSOServiceIp.Text + ":" + txtWebSSOServicePort.Text + ssoEndPoint1.Attribute("address").Value.Substring(ssoEndPoint1.Attribute("address").Value.IndexOf(@"/RENLAVIK.Security/", StringComparison.OrdinalIgnoreCase)));
+                XElement authenticationEndPoint = endpoints.First(t => t.Attribute("binding").Value == "netTcpBinding" && t.Attribute("name").Value.Equals("NetTcpBinding_IAuthenticationService", StringComparison.OrdinalIgnoreCase)); authenticationEndPoint.SetAttributeValue("address", "net.tcp://" + txtWebSSOServiceIp.Text + ":" + txtWebSSOServicePort.Text + authenticationEndPoint.Attribute("address").Value.Substring(authenticationEndPoint.Attribute("address").Value.IndexOf(@"/RENLAVIK.Security/", StringComparison.OrdinalIgnoreCase)));
                 //更新附件服务的endpoint地址
                 XElement attachmentEndPoint = endpoints.First(t => t.Attribute("binding").Value == "netTcpBinding" && t.Attribute("name").Value.Equals("BasicHttpBinding_IAttachmentService", StringComparison.OrdinalIgnoreCase));
                 attachmentEndPoint.SetAttributeValue("address", "net.tcp://" + txtWebAttachmentServiceIp.Text + ":" + txtWebAttachmentServicePort.Text + attachmentEndPoint.Attribute("address").Value.Substring(attachmentEndPoint.Attribute("address").Value.IndexOf(@"/Attachment", StringComparison.OrdinalIgnoreCase)));
@@ -1783,7 +1784,7 @@ namespace RENLAVIK.AutoDeploymentTool
             }
         }
 
-        private void frmMain_Load(object sender, EventArgs e)
+        private void ctlDeployment_Load(object sender, EventArgs e)
         {
             _defaultForeColor = ForeColor;
             _defaultBackColor = BackColor;
@@ -1893,7 +1894,7 @@ namespace RENLAVIK.AutoDeploymentTool
 
 
 
-        private int Ranks(RichTextBox richTextBox)
+        private int GetCaretLineNumber(RichTextBox richTextBox)
         {
             int lineIndex;
             int charIndex;
@@ -1909,7 +1910,7 @@ namespace RENLAVIK.AutoDeploymentTool
 
         private void txtInfo_DoubleClick(object sender, EventArgs e)
         {
-            int nowClickLine = Ranks(txtInfo);
+            int nowClickLine = GetCaretLineNumber(txtInfo);
             // Only lines written through RichTextBoxAppendText with at least one control have an
             // entry. Other lines skip the re-highlighting but are still shown in the message box
             // below.
@@ -2118,14 +2119,14 @@ namespace RENLAVIK.AutoDeploymentTool
 
         private void tsmiDeploy_Click(object sender, EventArgs e)
         {
-            if (newfrm != null)
+            if (installItemsFrm != null)
             {
-                DialogResult dialogResult = newfrm.ShowDialog();
+                DialogResult dialogResult = installItemsFrm.ShowDialog();
                 // closeSelWindow true means the dialog was dismissed without choosing, so nothing
                 // is deployed.
-                if (!newfrm.closeSelWindow)
+                if (!installItemsFrm.closeSelWindow)
                 {
-                    List<string> installItems = newfrm.installItems;
+                    List<string> installItems = installItemsFrm.installItems;
                     if (installItems.Count > 0)
                     {
                         if (!PreDeployReady(installItems))              //检查部署前的必填项
@@ -2210,7 +2211,7 @@ namespace RENLAVIK.AutoDeploymentTool
             }
         }
 
-        private frmSelectInstallItems newfrm;
+        private frmSelectInstallItems installItemsFrm;
         private frmSelectGrantUsers grantUsersFrm;
         private frmSelectCache selectCacheFrm;
         private void tsmiGrant_Click(object sender, EventArgs e)
@@ -2231,10 +2232,10 @@ namespace RENLAVIK.AutoDeploymentTool
                     DialogResult dialogResult = grantUsersFrm.ShowDialog();
                     if (!grantUsersFrm.closeSelWindow)
                     {
-                        List<string> installItems = grantUsersFrm.installItems;
-                        if (installItems.Count > 0)
+                        List<string> grantUsers = grantUsersFrm.grantUsers;
+                        if (grantUsers.Count > 0)
                         {
-                            GrantAuthenticatedToWebSite(iisPath, installItems);
+                            GrantAuthenticatedToWebSite(iisPath, grantUsers);
                         }
                     }
                 }

@@ -88,8 +88,8 @@ namespace RENLAVIK.AutoDeploymentTool
             {
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.Load(path + "\\VersionInfo\\" + AutoUpdaterXml);
-                XmlNode xxmVersion = xmlDoc.SelectSingleNode("AutoUpdater/VersionInfo/CurrentVersion");
-                return xxmVersion.Attributes["No"].Value;
+                XmlNode currentVersionNode = xmlDoc.SelectSingleNode("AutoUpdater/VersionInfo/CurrentVersion");
+                return currentVersionNode.Attributes["No"].Value;
             }
             catch
             {
@@ -458,9 +458,9 @@ namespace RENLAVIK.AutoDeploymentTool
             {
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.Load(DeployDir + @"\VersionInfo\" + AutoUpdaterXml);
-                XmlNode xxmVersion = xmlDoc.SelectSingleNode("AutoUpdater/VersionInfo/CurrentVersion");
-                xxmVersion.Attributes["No"].Value = VersionXmlNodes[versionNo].Attributes["ToNo"].Value;
-                xxmVersion.Attributes["SvnNo"].Value = VersionXmlNodes[versionNo].Attributes["ToSvnNo"].Value;
+                XmlNode currentVersionNode = xmlDoc.SelectSingleNode("AutoUpdater/VersionInfo/CurrentVersion");
+                currentVersionNode.Attributes["No"].Value = VersionXmlNodes[versionNo].Attributes["ToNo"].Value;
+                currentVersionNode.Attributes["SvnNo"].Value = VersionXmlNodes[versionNo].Attributes["ToSvnNo"].Value;
                 xmlDoc.Save(DeployDir + @"\VersionInfo\" + AutoUpdaterXml);
 
                 WriteUpdateLog(string.Format("成功升级到\"{0}\"版本！", versionNo));

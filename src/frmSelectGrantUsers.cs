@@ -10,9 +10,9 @@ namespace RENLAVIK.AutoDeploymentTool
     public partial class frmSelectGrantUsers : Form
     {
         /// <summary>
-        /// 已安装的
+        /// 选择授权的用户组
         /// </summary>
-        public List<string> installItems = new List<string>();
+        public List<string> grantUsers = new List<string>();
         /// <summary>
         /// 关闭窗口
         /// </summary>
@@ -24,13 +24,13 @@ namespace RENLAVIK.AutoDeploymentTool
 
         /// <summary>
         /// closeSelWindow stays false on OK so the caller goes on and grants rights to the groups
-        /// in installItems.
+        /// in grantUsers.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
             // Cleared first so pressing OK again does not repeat names; if neither box is checked
             // the form stays open with an empty list.
-            installItems.Clear();
+            grantUsers.Clear();
             if (!chkAuth.Checked && !chkEve.Checked)
             {
                 MessageBox.Show("请至少选择一项进行授权!");
@@ -42,11 +42,11 @@ namespace RENLAVIK.AutoDeploymentTool
                 {
                     // The checkbox text itself is used as the group name, so changing the caption
                     // changes which group is granted.
-                    installItems.Add(chkEve.Text);
+                    grantUsers.Add(chkEve.Text);
                 }
                 if (chkAuth.Checked)
                 {
-                    installItems.Add(chkAuth.Text);
+                    grantUsers.Add(chkAuth.Text);
                 }
                 this.Close();
             }
