@@ -853,8 +853,7 @@ namespace RENLAVIK.AutoDeploymentTool
             try
             {
                 NetTcpBinding binding = new NetTcpBinding(SecurityMode.None);
-                // 2147483647 is int.MaxValue, the largest message size the binding accepts.
-                binding.MaxReceivedMessageSize = 2147483647;
+                binding.MaxReceivedMessageSize = int.MaxValue;
                 // Streamed transfer here, while the SSO test uses Buffered. Each is set up
                 // separately to match its own service binding.
                 binding.TransferMode = TransferMode.Streamed;
@@ -936,7 +935,7 @@ namespace RENLAVIK.AutoDeploymentTool
             try
             {
                 NetTcpBinding binding = new NetTcpBinding(SecurityMode.None);
-                binding.MaxReceivedMessageSize = 2147483647;
+                binding.MaxReceivedMessageSize = int.MaxValue;
                 binding.TransferMode = TransferMode.Buffered;
                 binding.Name = "TcpBinding";
                 ServiceEndpoint remoteWcfService = new ServiceEndpoint(ContractDescription.GetContract(typeof(RENLAVIK.Web.IAuthorityService)), binding, new EndpointAddress(ssoUrl));
@@ -1222,7 +1221,6 @@ namespace RENLAVIK.AutoDeploymentTool
             // Trailing backslashes are trimmed so the path handed to the scripts does not end in a
             // separator. For example, "D:\Sites\" becomes "D:\Sites".
             var iisDir = txtIISDircetory.Text.TrimEnd('\\');
-            var rootDir = this.currentPath.TrimEnd('\\');
             var webPort = txtRootWebPort.Text;
             var siteName = txtWebSiteName.Text;
 
@@ -1331,7 +1329,6 @@ namespace RENLAVIK.AutoDeploymentTool
             {
                 List<WebSite> webSites = new List<WebSite>();
                 DirectoryEntry w3svc = new DirectoryEntry(@"IIS://" + serverIp + "/w3svc");
-                List<string> siteNames = new List<string>();
 
                 // ServerComment holds the site name shown in IIS. Any failure returns null, and
                 // CheckExistIISWebSite treats null as "no such site".
@@ -1824,7 +1821,7 @@ namespace RENLAVIK.AutoDeploymentTool
                         }));
                         SetStatus("开始复制部署需要的文件至部署站点目录***********************");
 
-                        var filecopyTask = Task.Run(() =>
+                        Task.Run(() =>
                         {
 
                             var copied = true;
@@ -1898,13 +1895,10 @@ namespace RENLAVIK.AutoDeploymentTool
         {
             int lineIndex;
             int charIndex;
-            int charPositionInLine;
             charIndex = richTextBox.GetFirstCharIndexOfCurrentLine();
             // GetLineFromCharIndex is 0-based, so one is added to match the 1-based keys in
-            // LogInfoContactControls. Only lineIndex is returned; charPositionInLine is worked out
-            // but not used.
+            // LogInfoContactControls.
             lineIndex = richTextBox.GetLineFromCharIndex(charIndex) + 1;
-            charPositionInLine = richTextBox.SelectionStart - charIndex + 1;
             return lineIndex;
         }
 
@@ -1963,7 +1957,7 @@ namespace RENLAVIK.AutoDeploymentTool
                     SetStatus("开始复制部署需要的文件至部署站点目录***********************");
 
 
-                    var filecopyTask = Task.Run(() =>
+                    Task.Run(() =>
                     {
 
                         var copied = true;
@@ -2121,7 +2115,7 @@ namespace RENLAVIK.AutoDeploymentTool
         {
             if (installItemsFrm != null)
             {
-                DialogResult dialogResult = installItemsFrm.ShowDialog();
+                installItemsFrm.ShowDialog();
                 // closeSelWindow true means the dialog was dismissed without choosing, so nothing
                 // is deployed.
                 if (!installItemsFrm.closeSelWindow)
@@ -2229,7 +2223,7 @@ namespace RENLAVIK.AutoDeploymentTool
             {
                 if (grantUsersFrm != null)
                 {
-                    DialogResult dialogResult = grantUsersFrm.ShowDialog();
+                    grantUsersFrm.ShowDialog();
                     if (!grantUsersFrm.closeSelWindow)
                     {
                         List<string> grantUsers = grantUsersFrm.grantUsers;
@@ -2263,7 +2257,7 @@ namespace RENLAVIK.AutoDeploymentTool
                 selectCacheFrm = new frmSelectCache(deploymentPath);
                 if (selectCacheFrm != null)
                 {
-                    DialogResult dialogResult = selectCacheFrm.ShowDialog();
+                    selectCacheFrm.ShowDialog();
 
                     // The configuration is reloaded only when closeSelWindow is true after the
                     // cache dialog closes.

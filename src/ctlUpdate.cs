@@ -49,13 +49,13 @@ namespace RENLAVIK.AutoDeploymentTool
         /// </summary>
         private Dictionary<string, XmlNode> VersionXmlNodes = new Dictionary<string, XmlNode>();
 
-        private Color ErrorColor = Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(76)))), ((int)(((byte)(60)))));
+        private Color ErrorColor = Color.FromArgb(231, 76, 60);
 
-        private Color RemindColor = Color.FromArgb(((int)(((byte)(241)))), ((int)(((byte)(196)))), ((int)(((byte)(16)))));
+        private Color RemindColor = Color.FromArgb(241, 196, 16);
 
-        private Color TimeColor = Color.FromArgb(((int)(((byte)(122)))), ((int)(((byte)(193)))), ((int)(((byte)(225)))));
+        private Color TimeColor = Color.FromArgb(122, 193, 225);
 
-        private Color HeadingColor = Color.FromArgb(((int)(((byte)(46)))), ((int)(((byte)(204)))), ((int)(((byte)(113)))));
+        private Color HeadingColor = Color.FromArgb(46, 204, 113);
 
         #endregion
 
@@ -525,8 +525,7 @@ namespace RENLAVIK.AutoDeploymentTool
 
         private void UpgradeConfig(WebConfig webConfigEle, string iisPath, string fileName)
         {
-            List<Site> Sites = webConfigEle.Sites;
-            ((List<Site>)Sites).ToList().ForEach(s =>
+            webConfigEle.Sites.ForEach(s =>
             {
                 //website/web.config
                 string webConfigPath = iisPath + "\\" + s.Name + "\\" + fileName;
@@ -537,7 +536,6 @@ namespace RENLAVIK.AutoDeploymentTool
                     {
                         WriteUpdateLog(string.Format("新增配置“{0}”需要手动到部署界面配置......", c.NewConfigRemind), color: RemindColor);
                     }
-                    string xPath = c.XPath;
                     switch (c.CommandType)
                     {
                         case CommandType.Add:
