@@ -24,7 +24,6 @@ namespace RENLAVIK.AutoDeploymentTool
         }
 
         /// <summary>
-        ///  编码值 
         ///  编码值
         /// </summary>
         public string CodeValue
